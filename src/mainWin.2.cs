@@ -21,16 +21,14 @@ namespace TestTools
 {
     public partial class mainWin : Form
     {
-        private System.ComponentModel.IContainer components = null;
-
         bool NeedDispNewVersionOrGoodNewsFlag = true; //是否需要自动弹出功能，true时允许，false时不允许
         bool NeedReconnectUrlForVersionFlag = true; //是否需要重连URL或重连个远程版本连接
 
         int ggcnt = 1;  //提示用户有新版本或最新消息的计数器，防止强制提醒
 
         bool GetRemoteNetAddressSuccessFlag = false; //获取远程地址成功标志
-        string CmdLineEditorPath = "TestToolData\\bin\\CmdLineEditer.exe";
-        string CurrentDir = System.Environment.CurrentDirectory + "\\";
+        string CmdLineEditorPath = "TestToolData/bin/CmdLineEditer.exe";
+        string CurrentDir = System.Environment.CurrentDirectory + "/";
         string CurrentUserCmdLineFilePath = "";
 
         bool UserPingNetSuccessFlag = false;    //ping成功的标志
@@ -61,8 +59,8 @@ namespace TestTools
         int VersionAmout = 0;
 
 
-        string UserManualFilePath = "TestToolData\\doc\\东方串口使用手册.pdf";
-        string UserCmdLineStdFilePath = "TestToolData\\doc\\用户命令行数据标准.pdf";
+        string UserManualFilePath = "TestToolData/doc/东方串口使用手册.pdf";
+        string UserCmdLineStdFilePath = "TestToolData/doc/用户命令行数据标准.pdf";
 
         /**********db com1*********/
         bool dbComY1SendCmdLineFlag=false;
@@ -105,7 +103,7 @@ namespace TestTools
         double SpecialCalMaxVal = 0;
         Queue ComCurveInputDataQueue = new Queue();
 
-        string CurveComEditorPath = "TestToolData\\bin\\ChartUserSet.exe";
+        string CurveComEditorPath = "TestToolData/bin/ChartUserSet.exe";
         bool ComCurveDataSourceIsFirstPageFlag = false;
         //从Cfg文件获取信息到字典
         bool DecodeCfgFileToDictionaryFinishFlag = false;
@@ -339,7 +337,7 @@ namespace TestTools
                 "_" + dtmNow.Hour + "_" + dtmNow.Minute + "_" + dtmNow.Second + ").txt";
 
             FileMain = FilePath + FileName;
-            dir = new DirectoryInfo("TestToolData\\user\\ReceiveData");
+            dir = new DirectoryInfo("TestToolData/user/ReceiveData");
             try
             {
                 // The check is on a fixed ReceiveData folder, but the file is written under
@@ -562,7 +560,7 @@ namespace TestTools
                     {
                         LineDispMaxVals[LineIdx] = viewX1Chart1.GetLineDisplayMaxValue(LineIdx);
                         LineInputOffsets[LineIdx] = viewX1Chart1.GetLineDisplayOffsetValue1(LineIdx);
-                        LineOutputOffsets[LineIdx] = viewX1Chart1.GetLineDisplayOffsetValue1(LineIdx);
+                        LineOutputOffsets[LineIdx] = viewX1Chart1.GetLineDisplayOffsetValue2(LineIdx);
                     }
 
                     // Direction 1 treats points as unsigned and divides by the full range (8 bits
@@ -821,7 +819,7 @@ namespace TestTools
                     // list index of the file matches its combo position.
                     if (FileList[i].Contains(".xml"))
                     {
-                        string CmdDataDir = "TestToolData\\user\\CmdData\\";
+                        string CmdDataDir = "TestToolData/user/CmdData/";
                         if (ProCmdLineFile.IsOneUserCmdlineFile(CmdDataDir + FileList[i]))
                         {
                             if (RenewMainPageFlag)

@@ -269,7 +269,7 @@ namespace TestTools
             if (userFileName == "")
                 userFileName = "rxData";
 
-            SaveRxRichTextBoxForFile("TestToolData\\user\\ReceiveData\\",userFileName,richTextBoxDispRxData.Lines);
+            SaveRxRichTextBoxForFile("TestToolData/user/ReceiveData/",userFileName,richTextBoxDispRxData.Lines);
         }
 
         /// <summary>
@@ -736,12 +736,12 @@ namespace TestTools
         {
             int arrIndex = 0;
             //获取插件目录下所有文件信息
-            DirectoryInfo directoryInfo = new DirectoryInfo("TestToolData\\bin\\");
+            DirectoryInfo directoryInfo = new DirectoryInfo("TestToolData/bin/");
             if(directoryInfo.Exists)
             {
                 // A relative path is resolved against the current working directory, not the
                 // executable's folder.
-                PluginRootPath = Path.GetFullPath("TestToolData\\bin\\");
+                PluginRootPath = Path.GetFullPath("TestToolData/bin/");
                 FileInfo[] fileInfo = directoryInfo.GetFiles();
                 foreach (FileInfo fileI in fileInfo)
                 {
@@ -813,7 +813,7 @@ namespace TestTools
                     string pluginName = pluginArr[i].Remove(loc);
                     //比较当前点击的菜单选项名称是否与文件名相同，如果相同就打开相应程序
                     if (ClickMenuName == pluginName)
-                        Process.Start(PluginRootPath + "\\" + pluginArr[i]);
+                        Process.Start(PluginRootPath + "/" + pluginArr[i]);
                 }
             }
         }

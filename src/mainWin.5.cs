@@ -17,16 +17,9 @@ namespace TestTools
         private static Process pCurveComEditor = null;
 
         private delegate void ComrichTextBoxAddText(string text);
-        private delegate void FileAutoTxByLine(bool flag);
-        private delegate void LabelDispTxFileLineNum(int cycle, int TotalLine, int CurrentLine);
-        private delegate void comCurveInputRichTextBoxAddMessage(string message);
-        private delegate void comCurveOutputRichTextBoxAddMessage(string message, bool ClearAllTextFlag);
         private delegate void dbComY1RichTextBoxAddText(string text);
         private delegate void dbComY2DispComY1TxRxCounter();
         private delegate void dbComY2RichTextBoxAddText(string text);
-        private delegate void dispNewVersionGoodNewsText(bool ReGetVersionInfoFlag);
-        private delegate string[] getAutoTxFileLines(RichTextBox richTextBox);
-        private delegate void linkLabelAddLinkText(string linkText, string DescribeText, bool ReGetNetAddrInfoFlag);
         private delegate void mainDispComY1TxRxCounter();
 
         //----------------------------------------
@@ -234,7 +227,8 @@ namespace TestTools
             for (i = 0; i < TestDataLineAmount; i++)
             {
                 // The flag is checked once per line, so a stop request takes effect only between
-                // lines. This loop runs on the UI thread.
+                // lines. This loop runs on the UI thread and lets it handle the Stop click after
+                // each line.
                 if (GenerationTestDataEnableFlag == false) break; 
 
                 FrameData[2] = FrameCounter++;  // 计数
@@ -321,6 +315,7 @@ namespace TestTools
 
                 // The bar tops out at TestDataLineAmount - 1 because i starts at 0.
                 SetProgressBarGeneratinTestValue((int)i);
+                Application.DoEvents();
             }
 
             // If the flag is still true here, every line was generated without a stop. The bar is
@@ -370,7 +365,7 @@ namespace TestTools
         {
             if (GenerationTestDataEnableFlag)
             {
-                
+                GenerationTestDataEnableFlag = false;
             }
         }
 
@@ -422,7 +417,7 @@ namespace TestTools
                     MessageBox.Show("TestToolData\\user\\ReceiveData\\ 文件名：" + FileName + " XXX 可在首页改变文件名", "提示");
                     // The folder path is relative, so it resolves against the process working
                     // directory.
-                    SaveRxRichTextBoxForFile("TestToolData\\user\\ReceiveData\\", FileName, richTextBoxComCurveInputData.Lines);
+                    SaveRxRichTextBoxForFile("TestToolData/user/ReceiveData/", FileName, richTextBoxComCurveInputData.Lines);
                 }
              
             }

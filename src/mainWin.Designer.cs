@@ -2511,13 +2511,13 @@ namespace TestTools
             // 
             // fileCtlCmdLine
             // 
-            this.fileCtlCmdLine.FileDir = "TestToolData\\user\\CmdData\\";
+            this.fileCtlCmdLine.FileDir = "TestToolData/user/CmdData/";
             this.fileCtlCmdLine.FileName = "test";
             this.fileCtlCmdLine.FilePostfix = ".xml";
             // 
             // fileCtl1
             // 
-            this.fileCtl1.FileDir = "TestToolData\\user\\ChartConfig\\";
+            this.fileCtl1.FileDir = "TestToolData/user/ChartConfig/";
             this.fileCtl1.FileName = "ChartCfgStd";
             this.fileCtl1.FilePostfix = ".ini";
             // 

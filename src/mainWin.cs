@@ -956,8 +956,8 @@ namespace TestTools
         {
             //检测用户PC是否可以PING通
             Ping pingSender = new Ping();
-            // Only PingException is caught. Any other exception from Send goes up to the calling
-            // thread.
+            // A failed ping is caught: PingException, or under Mono the SocketException of a name
+            // that can't be resolved. Any other exception from Send goes up to the calling thread.
             try
             {
                 PingReply reply = pingSender.Send("www.baidu.com");//ping dns
@@ -980,6 +980,9 @@ namespace TestTools
             catch (PingException eee)
             {
 
+            }
+            catch (System.Net.Sockets.SocketException)
+            {
             }
         }
 

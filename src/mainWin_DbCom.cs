@@ -343,8 +343,8 @@ namespace TestTools
             dbComY2CmdLinePageNamelabel.Text = userCmdLineSet.GetPageName();
 
             /// get the ctl frame cmdline 
-            dbComY2bFrameHead = Convert.ToByte(textBoxFrameHead.Text.Trim(), 16);
-            dbComY2bFrameEnd = Convert.ToByte(textBoxFrameEnd.Text.Trim(), 16);
+            dbComY2bFrameHead = Convert.ToByte(dbComY2FrameHeadTextBox.Text.Trim(), 16);
+            dbComY2bFrameEnd = Convert.ToByte(dbComY2FrameEndTextBox.Text.Trim(), 16);
             // The length-byte count is parsed as decimal and throws on non-numeric text. The
             // result is clamped to 1..2, so "3" becomes 2 and "0" becomes 1.
             dbComY2bFrameLenUseBytes = Convert.ToByte(bUseFrameLenBytes.Trim());
