@@ -61,6 +61,14 @@ namespace TestTools.Tests
             Win.Invoke(a);
         }
 
+        /// <summary>
+        /// Shows the tab page, as a user does before clicking its buttons.
+        /// </summary>
+        public static void Page(string tabPage)
+        {
+            Ui(() => Get<TabControl>("MainWinTabControl").SelectedTab = Get<TabPage>(tabPage));
+        }
+
         public static string Text(string control)
         {
             return Ui(() => Get<Control>(control).Text);
@@ -80,7 +88,7 @@ namespace TestTools.Tests
             Win.BeginInvoke(action);
             Form box = null;
             WaitFor(() => (box = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Win && f.Visible))) != null, "a message box");
-            return Ui(() =>
+            string text = Ui(() =>
             {
                 string said = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
                 Button button = Controls(box).OfType<Button>().FirstOrDefault(b => answer == null || b.Text.Contains(answer));
@@ -89,6 +97,23 @@ namespace TestTools.Tests
                 else
                     box.Close();
                 return said;
+            });
+            WaitFor(() => !Ui(() => Application.OpenForms.Cast<Form>().Contains(box)), "the message box to close");
+            return text;
+        }
+
+        /// <summary>
+        /// Starts the action, waits for the file dialog it opens and chooses the path there.
+        /// </summary>
+        public static void ChooseFile(Action action, string path)
+        {
+            Win.BeginInvoke(action);
+            Form box = null;
+            WaitFor(() => (box = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Win && f.Visible))) != null, "a file dialog");
+            Ui(() =>
+            {
+                Controls(box).Where(c => c.GetType() == typeof(ComboBox)).Last().Text = path;
+                Controls(box).OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
             });
         }
 
