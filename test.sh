@@ -10,7 +10,7 @@ if [ -n "$missing" ]; then
     $sudo apt-get update && DEBIAN_FRONTEND=noninteractive $sudo apt-get install -y $missing
 fi
 dotnet build tests/TestTools.Tests.csproj
-stubs/vports.sh 3
+stubs/vports.sh 4
 stubs=$PWD/stubs
 cd tests/bin/Debug/net48
 xvfb-run -a -s "-screen 0 1280x900x24" env LD_PRELOAD="$stubs/build/libptyioctl.so" \

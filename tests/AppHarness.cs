@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using WFControlLib;
 using Xunit;
 
 namespace TestTools.Tests
@@ -166,6 +167,28 @@ namespace TestTools.Tests
         public static string Hex(byte[] data)
         {
             return string.Join(" ", data.Select(b => b.ToString("X2")));
+        }
+
+        public static void OpenMainPort()
+        {
+            if (!Get<ComXYZ.ComY>("comY1").IsOpen)
+                OpenPort("comboBoxLocalComNum1", "btnComOpenClose1", "/dev/ttyUSB10");
+            Assert.Equal("关闭串口", Text("btnComOpenClose1"));
+        }
+
+        public static void ChooseCmdFile(string combo, string name)
+        {
+            Ui(() =>
+            {
+                ComboBox box = Get<ComboBox>(combo);
+                box.SelectedIndex = box.Items.IndexOf(name) == 0 ? 1 : 0;
+                box.SelectedIndex = box.Items.IndexOf(name);
+            });
+        }
+
+        public static void ClickLine(string textLines, int line)
+        {
+            Ui(() => Controls(Get<TextLines>(textLines)).OfType<Button>().ElementAt(line).PerformClick());
         }
 
         /// <summary>

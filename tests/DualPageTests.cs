@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using WFControlLib;
 using Xunit;
 using static TestTools.Tests.AppHarness;
-using static TestTools.Tests.MainPageTests;
 
 namespace TestTools.Tests
 {

@@ -23,32 +23,10 @@ namespace TestTools.Tests
             Page("tabPageNormalTest");
         }
 
-        public static void OpenMainPort()
-        {
-            if (!Get<ComXYZ.ComY>("comY1").IsOpen)
-                OpenPort("comboBoxLocalComNum1", "btnComOpenClose1", "/dev/ttyUSB10");
-            Assert.Equal("关闭串口", Text("btnComOpenClose1"));
-        }
-
         private static void CloseMainPort()
         {
             if (Get<ComXYZ.ComY>("comY1").IsOpen)
                 Click("btnComOpenClose1");
-        }
-
-        public static void ChooseCmdFile(string combo, string name)
-        {
-            Ui(() =>
-            {
-                ComboBox box = Get<ComboBox>(combo);
-                box.SelectedIndex = box.Items.IndexOf(name) == 0 ? 1 : 0;
-                box.SelectedIndex = box.Items.IndexOf(name);
-            });
-        }
-
-        public static void ClickLine(string textLines, int line)
-        {
-            Ui(() => Controls(Get<TextLines>(textLines)).OfType<Button>().ElementAt(line).PerformClick());
         }
 
         private static void SetText(string control, string text)
