@@ -1,7 +1,8 @@
 #!/bin/sh
 # Builds and starts TestTools with the virtual serial ports of stubs/vports.sh ready (pick
 # /dev/ttyUSB10..13 in the program; the device's end of each is /dev/ttyACM10..13).
-# Without a DISPLAY it starts Xvfb on :99.
+# The stand-ins of stubs/ take the place of the remote files, the system browser and the two
+# editor programs. Without a DISPLAY it starts Xvfb on :99.
 set -e
 cd "$(dirname "$0")"
 dotnet build src/TestTools.csproj
@@ -13,4 +14,7 @@ if [ -z "$DISPLAY" ]; then
     sleep 1
 fi
 cd src/bin/Debug/net48
+mkdir -p TestToolData/bin
+cp "$stubs/CmdLineEditer.exe" "$stubs/ChartUserSet.exe" TestToolData/bin/
+export TESTTOOLS_REMOTE_DIR="$stubs/remote" MONO_REGISTRY_PATH="$stubs/registry"
 LD_PRELOAD="$stubs/build/libptyioctl.so" exec mono TestTools.exe

@@ -12,6 +12,7 @@ fi
 dotnet build tests/TestTools.Tests.csproj
 stubs/vports.sh 4
 stubs=$PWD/stubs
+export TESTTOOLS_REMOTE_DIR="$stubs/remote" MONO_REGISTRY_PATH="$stubs/registry"
 cd tests/bin/Debug/net48
 xvfb-run -a -s "-screen 0 1280x900x24" env LD_PRELOAD="$stubs/build/libptyioctl.so" \
     mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \

@@ -745,7 +745,7 @@ namespace TestTools
                 FileInfo[] fileInfo = directoryInfo.GetFiles();
                 foreach (FileInfo fileI in fileInfo)
                 {
-                    string fileName = fileI.ToString();
+                    string fileName = fileI.Name;
                     if (fileName.Contains("exe"))
                     {
                         //保存插件的文件名称，以便后面“点击”菜单项时打开
