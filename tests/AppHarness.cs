@@ -181,7 +181,8 @@ namespace TestTools.Tests
             Ui(() =>
             {
                 ComboBox box = Get<ComboBox>(combo);
-                box.SelectedIndex = box.Items.IndexOf(name) == 0 ? 1 : 0;
+                if (box.SelectedIndex == box.Items.IndexOf(name))
+                    box.SelectedIndex = box.Items.IndexOf(name) == 0 ? 1 : 0;
                 box.SelectedIndex = box.Items.IndexOf(name);
             });
         }

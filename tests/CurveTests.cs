@@ -269,6 +269,18 @@ namespace TestTools.Tests
             ChooseFile(() => { }, file);
             WaitFor(() => File.Exists(file), "the saved frames");
             Assert.Equal(frames, File.ReadAllLines(file).Where(l => l != "").ToArray());
+            Ui(() => Get<TextBox>("textBoxSaveRxDataFileName").Text = "job23");
+            Dialog(() => Get<Button>("btnSaveTestData").PerformClick(), "No");
+            Assert.StartsWith("TestToolData\\user\\ReceiveData\\ 文件名：job23", Dialog(() => { }));
+            string said = Dialog(() => { });
+            if (said.Contains("现已创建"))
+            {
+                Dialog(() => Get<Button>("btnSaveTestData").PerformClick(), "No");
+                Dialog(() => { });
+                said = Dialog(() => { });
+            }
+            Assert.Contains("保存成功", said);
+            Assert.Equal(frames, File.ReadAllLines(Directory.GetFiles("TestToolData/user/ReceiveData", "job23_(*).txt").OrderBy(File.GetLastWriteTime).Last()).Where(l => l != "").ToArray());
 
             Click("btnComCurveInputData");
             Assert.Equal("", Text("richTextBoxComCurveInputData"));

@@ -1,3 +1,4 @@
+using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Text;
@@ -73,23 +74,38 @@ namespace TestTools.Tests
         public void Job19_LinesUseTheDualPageFramesAndTheChosenPort()
         {
             OpenDualPorts();
-            ChooseCmdFile("comboBoxCmdLineFiles", "AT命令");
-            ChooseCmdFile("dbComY2ComboBoxFileList", "设备命令");
-            Assert.Equal("共2页/第1页", Text("dbComY2CmdLinePageNumlabel"));
-            Assert.Equal("读取命令", Text("dbComY2CmdLinePageNamelabel"));
-            Click("dbComY2CmdLineNextPageBtn");
-            Assert.Equal("设置命令", Text("dbComY2CmdLinePageNamelabel"));
-            Assert.Equal("05 01", Ui(() => Get<TextLines>("dbComTextLines").GetLinesVal(0)));
-            Click("dbComY2CmdLineFirstPageBtn");
-            using (SerialPort device1 = Device(1))
-            using (SerialPort device2 = Device(2))
+            string cmdData = "TestToolData/user/CmdData/";
+            File.WriteAllText(cmdData + "测试帧.xml", File.ReadAllText(cmdData + "设备命令.xml")
+                .Replace("FrameHead=\"AA\" FrameEnd=\"55\"", "FrameHead=\"7E\" FrameEnd=\"0D\""));
+            try
             {
-                Ui(() => Get<CheckBox>("dbComY1TxCmdlineCheckBox").Checked = true);
-                ClickLine("dbComTextLines", 0);
-                Assert.Equal("AA 05 01 02 55", Hex(Read(device1, 5)));
-                Ui(() => Get<CheckBox>("dbComY1TxCmdlineCheckBox").Checked = false);
-                ClickLine("dbComTextLines", 2);
-                Assert.Equal("STATUS?", Encoding.ASCII.GetString(Read(device2, 7)));
+                Click("dbComY2RenewCmdLineFlieBtn");
+                ChooseCmdFile("comboBoxCmdLineFiles", "设备命令");
+                ChooseCmdFile("dbComY2ComboBoxFileList", "设备命令");
+                Assert.Equal("共2页/第1页", Text("dbComY2CmdLinePageNumlabel"));
+                Assert.Equal("读取命令", Text("dbComY2CmdLinePageNamelabel"));
+                Click("dbComY2CmdLineNextPageBtn");
+                Assert.Equal("设置命令", Text("dbComY2CmdLinePageNamelabel"));
+                Assert.Equal("05 01", Ui(() => Get<TextLines>("dbComTextLines").GetLinesVal(0)));
+                Click("dbComY2CmdLineFirstPageBtn");
+                using (SerialPort device1 = Device(1))
+                using (SerialPort device2 = Device(2))
+                {
+                    Ui(() => Get<CheckBox>("dbComY1TxCmdlineCheckBox").Checked = true);
+                    ClickLine("dbComTextLines", 0);
+                    Assert.Equal("AA 05 01 02 55", Hex(Read(device1, 5)));
+                    ChooseCmdFile("dbComY2ComboBoxFileList", "测试帧");
+                    ClickLine("dbComTextLines", 0);
+                    Assert.Equal("7E 05 01 02 0D", Hex(Read(device1, 5)));
+                    Ui(() => Get<CheckBox>("dbComY1TxCmdlineCheckBox").Checked = false);
+                    ClickLine("dbComTextLines", 2);
+                    Assert.Equal("STATUS?", Encoding.ASCII.GetString(Read(device2, 7)));
+                }
+            }
+            finally
+            {
+                File.Delete(cmdData + "测试帧.xml");
+                Click("dbComY2RenewCmdLineFlieBtn");
             }
         }
     }

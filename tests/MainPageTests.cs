@@ -141,7 +141,7 @@ namespace TestTools.Tests
             if (said.Contains("现已创建"))
                 said = Dialog(() => Get<Button>("BtnSaveRxData").PerformClick());
             Assert.Contains("保存成功", said);
-            string saved = Directory.GetFiles("TestToolData/user/ReceiveData", "job4_(*).txt").Last();
+            string saved = Directory.GetFiles("TestToolData/user/ReceiveData", "job4_(*).txt").OrderBy(File.GetLastWriteTime).Last();
             Assert.Equal(new[] { "0A FF ", "second line" }, File.ReadAllLines(saved));
 
             Click("BtnCleanRx");
