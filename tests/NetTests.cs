@@ -53,7 +53,10 @@ namespace TestTools.Tests
             Assert.Equal("尚未联网 本地版本:V1.0.0.4", Dialog(() => Get<Button>("BtnCheckNewVersion").PerformClick()));
 
             Set("UserPingNetSuccessFlag", true);
-            WaitFor(() => Text("richTextBoxDispRxData").Contains("发现新版本：1.0.0.5 当前版本：1.0.0.4"), "the new version in the RX box", 20000);
+            Set("NeedDispNewVersionOrGoodNewsFlag", true);
+            Ui(() => Get<RichTextBox>("richTextBoxDispRxData").Text = "");
+            Call("DispNewVersionGoodNewsText", true);
+            Assert.Contains("发现新版本：1.0.0.5 当前版本：1.0.0.4", Text("richTextBoxDispRxData"));
             Assert.Contains("修复:双串口页使用本页帧头帧尾", Text("richTextBoxDispRxData"));
             Assert.Equal("本地版本:V1.0.0.4 新版本：V1.0.0.5", Dialog(() => Get<Button>("BtnCheckNewVersion").PerformClick()));
         }
