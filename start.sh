@@ -1,6 +1,6 @@
 #!/bin/sh
 # Builds and starts TestTools with the virtual serial ports of stubs/vports.sh ready (pick
-# /dev/ttyUSB10..13 in the program; the device's end of each is /dev/ttyACM10..13).
+# /dev/ttyACM10..13 in the program; the device's end of each is /dev/vdev10..13).
 # The stand-ins of stubs/ take the place of the remote files, the system browser and the two
 # editor programs. Without a DISPLAY it starts Xvfb on :99.
 set -e

@@ -802,15 +802,12 @@ namespace TestTools
                                     byte[] hexData = strToHexByte(text.Trim());
                                     if (bFrameLenUseBytes == 1)
                                     {
-                                        // Here the length field counts only the data bytes, unlike
-                                        // the click sender. For example, 5 data bytes are sent as
-                                        // "05" or "0005".
-                                        frameLen8 = (byte)(hexData.Length);
+                                        frameLen8 = (byte)(hexData.Length + 3);
                                         frameLenStr = frameLen8.ToString("X2");
                                     }
                                     else
                                     {
-                                        frameLen16 = (ushort)(hexData.Length);
+                                        frameLen16 = (ushort)(hexData.Length + 4);
                                         frameLenStr = frameLen16.ToString("X4");
                                     }
                                     if (FrameCtlUseFlag)

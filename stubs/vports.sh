@@ -1,22 +1,23 @@
 #!/bin/sh
-# Stand-in for serial devices: socat pty pairs with port-like names, so that
-# SerialPort.GetPortNames lists them. Pair N joins /dev/ttyUSB1N (the program's
-# port) and /dev/ttyACM1N (the device's end); bytes written to one come out of
-# the other. Also builds stubs/build/libptyioctl.so, which lets Mono open a pty
-# (LD_PRELOAD it for the program). Usage: stubs/vports.sh [pairs, default 3]
+# Stand-in for serial devices: socat pty pairs. Pair N joins /dev/ttyACM1N (the
+# program's port, a name that SerialPort.GetPortNames lists and that sorts before
+# /dev/ttyS*) and /dev/vdev1N (the device's end, a name it doesn't list); bytes
+# written to one come out of the other. Also builds stubs/build/libptyioctl.so,
+# which lets Mono open a pty (LD_PRELOAD it for the program).
+# Usage: stubs/vports.sh [pairs, default 3]
 here=$(cd "$(dirname "$0")" && pwd)
 mkdir -p "$here/build"
 [ "$here/build/libptyioctl.so" -nt "$here/ptyioctl.c" ] ||
     gcc -shared -fPIC -O2 -o "$here/build/libptyioctl.so" "$here/ptyioctl.c" -ldl || exit 1
 n=0
 while [ "$n" -lt "${1:-3}" ]; do
-    if [ ! -e "/dev/ttyUSB1$n" ]; then
-        socat pty,raw,echo=0,link="/dev/ttyUSB1$n" pty,raw,echo=0,link="/dev/ttyACM1$n" &
+    if [ ! -e "/dev/ttyACM1$n" ]; then
+        socat pty,raw,echo=0,link="/dev/ttyACM1$n" pty,raw,echo=0,link="/dev/vdev1$n" &
     fi
     n=$((n + 1))
 done
 n=0
 while [ "$n" -lt "${1:-3}" ]; do
-    while [ ! -e "/dev/ttyACM1$n" ]; do sleep 0.1; done
+    while [ ! -e "/dev/vdev1$n" ]; do sleep 0.1; done
     n=$((n + 1))
 done

@@ -139,11 +139,11 @@ namespace TestTools.Tests
         }
 
         /// <summary>
-        /// The device's end of virtual port pair n: /dev/ttyACM1n (stubs/vports.sh).
+        /// The device's end of virtual port pair n: /dev/vdev1n (stubs/vports.sh).
         /// </summary>
         public static SerialPort Device(int n)
         {
-            SerialPort device = new SerialPort("/dev/ttyACM1" + n, 115200) { ReadTimeout = 5000 };
+            SerialPort device = new SerialPort("/dev/vdev1" + n, 115200) { ReadTimeout = 5000 };
             device.Open();
             device.DiscardInBuffer();
             return device;
@@ -172,7 +172,7 @@ namespace TestTools.Tests
         public static void OpenMainPort()
         {
             if (!Get<ComXYZ.ComY>("comY1").IsOpen)
-                OpenPort("comboBoxLocalComNum1", "btnComOpenClose1", "/dev/ttyUSB10");
+                OpenPort("comboBoxLocalComNum1", "btnComOpenClose1", "/dev/ttyACM10");
             Assert.Equal("关闭串口", Text("btnComOpenClose1"));
         }
 

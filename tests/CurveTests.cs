@@ -11,7 +11,7 @@ using static TestTools.Tests.AppHarness;
 namespace TestTools.Tests
 {
     /// <summary>
-    /// 串口曲线页 and 曲线数据: CurveComY1 on /dev/ttyUSB13 (device /dev/ttyACM13), frames
+    /// 串口曲线页 and 曲线数据: CurveComY1 on /dev/ttyACM13 (device /dev/vdev13), frames
     /// [head 55, length, counter, data..., end 66].
     /// </summary>
     [Collection("app")]
@@ -55,7 +55,7 @@ namespace TestTools.Tests
         private static void OpenCurvePort()
         {
             if (!Get<ComXYZ.ComY>("CurveComY1").IsOpen)
-                OpenPort("comboBoxCurveComName1", "BtnOpenCloseCurveCom1", "/dev/ttyUSB13");
+                OpenPort("comboBoxCurveComName1", "BtnOpenCloseCurveCom1", "/dev/ttyACM13");
             Assert.Equal("关闭", Text("BtnOpenCloseCurveCom1"));
         }
 

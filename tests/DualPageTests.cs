@@ -10,8 +10,8 @@ using static TestTools.Tests.AppHarness;
 namespace TestTools.Tests
 {
     /// <summary>
-    /// 双串口页: dbComY1 on /dev/ttyUSB11 and dbComY2 on /dev/ttyUSB12; the test plays both
-    /// devices on /dev/ttyACM11 and /dev/ttyACM12.
+    /// 双串口页: dbComY1 on /dev/ttyACM11 and dbComY2 on /dev/ttyACM12; the test plays both
+    /// devices on /dev/vdev11 and /dev/vdev12.
     /// </summary>
     [Collection("app")]
     public class DualPageTests
@@ -28,7 +28,7 @@ namespace TestTools.Tests
                 if (Get<ComXYZ.ComY>("dbComY" + n).IsOpen)
                     continue;
                 Ui(() => Get<CheckBox>("checkBoxDispLocalDbCom" + n).Checked = true);
-                OpenPort("comboBoxDbComName" + n, "BtnOpenCloseDbCom" + n, "/dev/ttyUSB1" + n);
+                OpenPort("comboBoxDbComName" + n, "BtnOpenCloseDbCom" + n, "/dev/ttyACM1" + n);
                 Assert.Equal("关闭", Text("BtnOpenCloseDbCom" + n));
             }
         }

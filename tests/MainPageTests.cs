@@ -13,7 +13,7 @@ using static TestTools.Tests.AppHarness;
 namespace TestTools.Tests
 {
     /// <summary>
-    /// 首页: comY1 on /dev/ttyUSB10; the test plays the device on /dev/ttyACM10.
+    /// 首页: comY1 on /dev/ttyACM10; the test plays the device on /dev/vdev10.
     /// </summary>
     [Collection("app")]
     public class MainPageTests
@@ -45,7 +45,7 @@ namespace TestTools.Tests
             Check("checkBoxDispLocalComNum1", false);
             Assert.Equal("COM1", Ui(() => Get<ComboBox>("comboBoxLocalComNum1").Items[0]));
             Check("checkBoxDispLocalComNum1", true);
-            Assert.Contains("/dev/ttyUSB10", Ui(() => Get<ComboBox>("comboBoxLocalComNum1").Items.Cast<string>().ToArray()));
+            Assert.Contains("/dev/ttyACM10", Ui(() => Get<ComboBox>("comboBoxLocalComNum1").Items.Cast<string>().ToArray()));
 
             OpenMainPort();
             Assert.False(Ui(() => Get<ComboBox>("comboBoxLocalComNum1").Enabled));
@@ -304,18 +304,25 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job11_AutoSendCyclesThePage()
+        public void Job11_AutoSendCyclesThePageAsClicksSendIt()
         {
             OpenMainPort();
-            ChooseCmdFile("comboBoxCmdLineFiles", "AT命令");
+            ChooseCmdFile("comboBoxCmdLineFiles", "设备命令");
             SetText("textBoxAutoTxCmdLineDlyMs", "20");
             using (SerialPort device = Device(0))
             {
+                string clicked = "";
+                foreach (int line in new[] { 0, 1, 2, 3, 0 })
+                {
+                    ClickLine("textLines1", line);
+                    Thread.Sleep(300);
+                    clicked += Hex(Read(device, device.BytesToRead)) + " ";
+                }
                 Check("checkBoxCmdLineAutoTxStart", true);
                 Assert.False(Ui(() => Get<TextLines>("textLines1").Enabled));
-                string got = Encoding.ASCII.GetString(Read(device, 40));
+                string got = Hex(Read(device, 60));
                 Check("checkBoxCmdLineAutoTxStart", false);
-                Assert.Contains("AT\r\nAT+GMR\r\n~\u0001AT\r\n", got);
+                Assert.Contains(clicked.Trim(), got);
             }
             Assert.True(Ui(() => Get<TextLines>("textLines1").Enabled));
         }

@@ -70,7 +70,7 @@ namespace TestTools.Tests
             Assert.Equal(10, Call("RemoteAndLocalVersionCompare", "1.1", "1.0.0.4"));
             Assert.Equal("2.1.0", Call("GetRemoteLastVersionNum", "[V=2.1.0][notes]"));
             Assert.Null(Call("decodeRemoteVersionInfoFromNetFile", "{[open][news]}{[V=9.9.9.9]}"));
-            Assert.Equal("\r\n东方串口消息\r\n----------------------------\r\n", ((string)Call("GetRemoteGoodNewsInfo", "[open][东方串口消息]")).Substring(30));
+            Assert.Equal("\r\n测试消息\r\n----------------------------\r\n", ((string)Call("GetRemoteGoodNewsInfo", "[open][测试消息]")).Substring(30));
         }
 
         [Fact]
@@ -86,7 +86,7 @@ namespace TestTools.Tests
             Ui(() => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(Get<LinkLabel>("linkLabelUserNet"), new object[] { new LinkLabelLinkClickedEventArgs(null) }));
             WaitFor(() => File.Exists("opened-urls.txt") && File.ReadAllText("opened-urls.txt").Contains("https://"), "the browser stand-in");
-            Assert.Contains(File.ReadAllText("opened-urls.txt").Trim(), new[] { "https://repo.example/DongFangCom", "https://docs.example/serial/frames", "https://docs.example/serial/curves" });
+            Assert.Contains(File.ReadAllText("opened-urls.txt").Trim(), new[] { "https://repo.example/serial-tool", "https://docs.example/serial/frames", "https://docs.example/serial/curves" });
 
             Ui(() => Get<RichTextBox>("richTextBoxSend1").Text = "");
             string describe = Ui(() =>
