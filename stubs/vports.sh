@@ -11,8 +11,12 @@ mkdir -p "$here/build"
     gcc -shared -fPIC -O2 -o "$here/build/libptyioctl.so" "$here/ptyioctl.c" -ldl || exit 1
 n=0
 while [ "$n" -lt "${1:-3}" ]; do
-    if [ ! -e "/dev/ttyACM1$n" ]; then
+    pid="$here/build/vport$n.pid"
+    if ! { [ -f "$pid" ] && kill -0 "$(cat "$pid")" 2>/dev/null; }; then
+        # links left by a socat that was killed would join two pairs to one pty
+        rm -f "/dev/ttyACM1$n" "/dev/vdev1$n"
         socat pty,raw,echo=0,link="/dev/ttyACM1$n" pty,raw,echo=0,link="/dev/vdev1$n" &
+        echo $! >"$pid"
     fi
     n=$((n + 1))
 done

@@ -28,6 +28,9 @@ namespace TestTools.Tests
             {
                 win = new mainWin();
                 win.Shown += (s, e) => shown.Set();
+                // Mono aborts this thread at exit; unhandled, that would call Application.Exit,
+                // whose closing question no one answers, and the run would never end.
+                Application.ThreadException += (s, e) => Console.WriteLine(e.Exception);
                 Application.Run(win);
             });
             ui.SetApartmentState(ApartmentState.STA);
