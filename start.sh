@@ -1,10 +1,12 @@
 #!/bin/sh
-# Builds and starts TestTools with the virtual serial ports of stubs/vports.sh ready (pick
-# /dev/ttyACM10..13 in the program; the device's end of each is /dev/vdev10..13).
+# Installs what is missing of its Debian packages (./packages.sh), builds and starts TestTools
+# with the virtual serial ports of stubs/vports.sh ready (pick /dev/ttyACM10..13 in the program;
+# the device's end of each is /dev/vdev10..13).
 # The stand-ins of stubs/ take the place of the remote files, the system browser and the two
 # editor programs. Without a DISPLAY it starts Xvfb on :99.
 set -e
 cd "$(dirname "$0")"
+./packages.sh
 dotnet build src/TestTools.csproj
 stubs/vports.sh 4
 stubs=$PWD/stubs

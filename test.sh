@@ -1,14 +1,9 @@
 #!/bin/sh
-# Installs what the build and the tests need (Debian packages; NuGet packages come with the
+# Installs what the build and the tests need (./packages.sh; NuGet packages come with the
 # build), builds, and runs the tests under Xvfb on the virtual serial ports of stubs/vports.sh.
 set -e
 cd "$(dirname "$0")"
-missing=""
-for p in mono-devel xvfb xauth socat gcc; do dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"; done
-if [ -n "$missing" ]; then
-    sudo=""; [ "$(id -u)" = 0 ] || sudo=sudo
-    $sudo apt-get update && DEBIAN_FRONTEND=noninteractive $sudo apt-get install -y $missing
-fi
+./packages.sh
 dotnet build tests/TestTools.Tests.csproj
 stubs/vports.sh 4
 stubs=$PWD/stubs
