@@ -298,10 +298,7 @@ namespace TestTools
             String result = string.Empty;
             for (int i = 0; i < b.Length; i++)//逐字节变为16进制字符
             {
-                // Convert.ToString(b, 16) leaves off the leading zero, so byte 0x05 comes out as
-                // "5". The output cannot be split back into pairs by HexStringToString when any
-                // byte is below 0x10.
-                result += Convert.ToString(b[i], 16);
+                result += b[i].ToString("x2");
             }
             return result;
 
@@ -899,11 +896,14 @@ namespace TestTools
 
             labelPageName.Text = userCmdLineSet.GetPageName();
 
-            // These throw FormatException when the stored head or end is empty or not hex, unlike
-            // SetFrameCtlWorkFromUI, which skips empty text.
-            bFrameHead = Convert.ToByte(textBoxFrameHead.Text.Trim(), 16);
-            bFrameEnd = Convert.ToByte(textBoxFrameEnd.Text.Trim(), 16);
-            bFrameLenUseBytes = Convert.ToByte(FrameLenBytes.Trim());
+            // An empty stored head, end or length keeps the value in use, as SetFrameCtlWorkFromUI
+            // skips empty text; text that is not hex or a number throws FormatException.
+            if (textBoxFrameHead.Text.Trim() != "")
+                bFrameHead = Convert.ToByte(textBoxFrameHead.Text.Trim(), 16);
+            if (textBoxFrameEnd.Text.Trim() != "")
+                bFrameEnd = Convert.ToByte(textBoxFrameEnd.Text.Trim(), 16);
+            if (FrameLenBytes.Trim() != "")
+                bFrameLenUseBytes = Convert.ToByte(FrameLenBytes.Trim());
             // The length-byte count is clamped to the range 1 to 2.
             if (bFrameLenUseBytes > 2)
                 bFrameLenUseBytes = 2;

@@ -584,12 +584,13 @@ namespace TestTools
         }
 
         /// <summary>
-        /// The delay is parsed before the checked state is tested, so the box must hold a valid
-        /// UInt16 whenever this toggles.
+        /// A delay box that does not hold a valid UInt16 keeps the delay last used.
         /// </summary>
         private void checkBoxCmdLineAutoTxStart_CheckedChanged(object sender, EventArgs e)
         {
-            UInt16 dlyUint16 = Convert.ToUInt16(textBoxAutoTxCmdLineDlyMs.Text.Trim());
+            UInt16 dlyUint16;
+            if (!UInt16.TryParse(textBoxAutoTxCmdLineDlyMs.Text.Trim(), out dlyUint16))
+                dlyUint16 = CmdLineAutoSendLineDlyMs;
 
             if (checkBoxCmdLineAutoTxStart.Checked)
             {
@@ -652,9 +653,10 @@ namespace TestTools
                         richTextBoxSend1.Enabled = false;
                         textBoxFileSendLineDlyMs.Enabled = false;
                         SendFileLineModeCurrentline = 0;
-                        // The delay box must hold a valid UInt16 here, since Convert throws
-                        // otherwise.
-                        SendFileLineModeLineDlyMs = Convert.ToUInt16(textBoxFileSendLineDlyMs.Text.Trim());
+                        // A delay box that does not hold a valid UInt16 keeps the delay last used.
+                        UInt16 lineDlyMs;
+                        if (UInt16.TryParse(textBoxFileSendLineDlyMs.Text.Trim(), out lineDlyMs))
+                            SendFileLineModeLineDlyMs = lineDlyMs;
                         BtnSaveRxData.Enabled = false;
                         BtnCleanRx.Enabled = false;
                         BtnCleanTx.Enabled = false;
@@ -682,6 +684,11 @@ namespace TestTools
                 BtnSendData.Enabled = true;
                 textBoxFileSendLineDlyMs.Enabled = true;
                 btnComOpenClose1.Enabled = true;
+                BtnSaveRxData.Enabled = true;
+                BtnCleanRx.Enabled = true;
+                BtnCleanTx.Enabled = true;
+                BtnOpenFileForTx.Enabled = true;
+                BtnOpenRxSaveFileInRxRichBox.Enabled = true;
             }
         }
         /// <summary>
@@ -728,9 +735,9 @@ namespace TestTools
         }
 
         /// <summary>
-        /// Lists the files in TestToolData\bin and adds a menu entry for each name containing "exe"
-        /// anywhere. Only the first PluginAmount names are stored for launching, but a menu entry
-        /// is added for every match.
+        /// Lists the files in TestToolData\bin and adds a menu entry for each .exe file. Only the
+        /// first PluginAmount names are stored for launching, but a menu entry is added for every
+        /// match.
         /// </summary>
         void MenuAddAllPlugins()
         {
@@ -746,7 +753,7 @@ namespace TestTools
                 foreach (FileInfo fileI in fileInfo)
                 {
                     string fileName = fileI.Name;
-                    if (fileName.Contains("exe"))
+                    if (fileI.Extension.ToLower() == ".exe")
                     {
                         //保存插件的文件名称，以便后面“点击”菜单项时打开
                         if (arrIndex < PluginAmount)

@@ -35,8 +35,6 @@ namespace TestTools
                 {
                     CounterInfo = CounterInfo.Replace("open", "");
                 }
-                else
-                    CounterInfo = "123456";
             }
             return CounterInfo;
         }
@@ -93,6 +91,11 @@ namespace TestTools
             string[] remoteVersion = RemoteVer.Split('.');
             string[] localVersion = LocalVer.Split('.');
             int i = 0;
+            // The shorter version gets null parts, which Convert.ToUInt32 reads as 0, so "1.0.0"
+            // compares as "1.0.0.0".
+            int partAmount = Math.Max(remoteVersion.Length, localVersion.Length);
+            Array.Resize(ref remoteVersion, partAmount);
+            Array.Resize(ref localVersion, partAmount);
             if (remoteVersion.Length == localVersion.Length)
             {
                 // Parts are compared left to right as numbers, and the first differing part

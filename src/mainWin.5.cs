@@ -195,7 +195,7 @@ namespace TestTools
             if (StrLineAmount == "") StrLineAmount = "200";
 
             // Parsed as hex. Text that is not hex, or is above FF, throws and the run stops with
-            // that exception.
+            // that exception; the click handler then unlocks the inputs.
             FrameHead = Convert.ToByte(StrFrameHead, 16);
             FrameEnd = Convert.ToByte(StrFrameEnd, 16);
             // Parsed as decimal into 0..65535. Values outside that range, or non-numeric text,
@@ -347,18 +347,24 @@ namespace TestTools
             btnGenerationTestData.Enabled = false;
             btnStopGenerationTestData.Enabled = true;
 
-            GenerationTestFrameData();
+            try
+            {
+                GenerationTestFrameData();
+            }
+            finally
+            {
+                // Everything is restored in reverse, and the flag is cleared last, also when the
+                // settings could not be parsed.
+                textBoxTestDataFrameHead.Enabled = true;
+                textBoxTestDataFrameEnd.Enabled = true;
+                textBoxTestDataLineAmount.Enabled = true;
+                comboBoxTestDataDirection.Enabled = true;
+                comboBoxTestDateUseBytes.Enabled = true;
+                btnGenerationTestData.Enabled = true;
+                btnStopGenerationTestData.Enabled = false;
 
-            // Everything is restored in reverse, and the flag is cleared last.
-            textBoxTestDataFrameHead.Enabled = true;
-            textBoxTestDataFrameEnd.Enabled = true;
-            textBoxTestDataLineAmount.Enabled = true;
-            comboBoxTestDataDirection.Enabled = true;
-            comboBoxTestDateUseBytes.Enabled = true;
-            btnGenerationTestData.Enabled = true;
-            btnStopGenerationTestData.Enabled = false;
-
-            GenerationTestDataEnableFlag = false;
+                GenerationTestDataEnableFlag = false;
+            }
         }
 
         private void btnStopGenerationTestData_Click(object sender, EventArgs e)

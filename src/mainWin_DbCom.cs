@@ -343,11 +343,15 @@ namespace TestTools
             dbComY2CmdLinePageNamelabel.Text = userCmdLineSet.GetPageName();
 
             /// get the ctl frame cmdline 
-            dbComY2bFrameHead = Convert.ToByte(dbComY2FrameHeadTextBox.Text.Trim(), 16);
-            dbComY2bFrameEnd = Convert.ToByte(dbComY2FrameEndTextBox.Text.Trim(), 16);
+            // An empty stored head, end or length keeps the value in use.
+            if (dbComY2FrameHeadTextBox.Text.Trim() != "")
+                dbComY2bFrameHead = Convert.ToByte(dbComY2FrameHeadTextBox.Text.Trim(), 16);
+            if (dbComY2FrameEndTextBox.Text.Trim() != "")
+                dbComY2bFrameEnd = Convert.ToByte(dbComY2FrameEndTextBox.Text.Trim(), 16);
             // The length-byte count is parsed as decimal and throws on non-numeric text. The
             // result is clamped to 1..2, so "3" becomes 2 and "0" becomes 1.
-            dbComY2bFrameLenUseBytes = Convert.ToByte(bUseFrameLenBytes.Trim());
+            if (bUseFrameLenBytes.Trim() != "")
+                dbComY2bFrameLenUseBytes = Convert.ToByte(bUseFrameLenBytes.Trim());
             if (dbComY2bFrameLenUseBytes > 2) dbComY2bFrameLenUseBytes = 2;
             if (dbComY2bFrameLenUseBytes < 1) dbComY2bFrameLenUseBytes = 1;
 
@@ -873,6 +877,7 @@ namespace TestTools
                 // character and the last 9 characters. For a value 20 characters long, characters
                 // 1 to 10 remain as the browser path.
                 FullPath = RK.GetValue("").ToString();
+                RK.Close();
                 //修理字符串
                 String BrowserPath;
                 BrowserPath = FullPath.Substring(1, FullPath.Length - 10);

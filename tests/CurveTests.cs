@@ -290,6 +290,11 @@ namespace TestTools.Tests
             Assert.Equal("终止生成测试数据", Dialog(() => Get<Button>("btnStopGenerationTestData").PerformClick()));
             WaitFor(() => Ui(() => Get<Button>("btnGenerationTestData").Enabled), "the run to end");
             Ui(() => Get<TextBox>("textBoxTestDataLineAmount").Text = "200");
+
+            Ui(() => Get<TextBox>("textBoxTestDataFrameHead").Text = "5G");
+            Assert.ThrowsAny<Exception>(() => Click("btnGenerationTestData"));
+            Ui(() => Get<TextBox>("textBoxTestDataFrameHead").Text = "55");
+            Assert.True(Ui(() => Get<Button>("btnGenerationTestData").Enabled && Get<TextBox>("textBoxTestDataFrameHead").Enabled));
         }
 
         [Fact]

@@ -108,5 +108,29 @@ namespace TestTools.Tests
                 Click("dbComY2RenewCmdLineFlieBtn");
             }
         }
+
+        [Fact]
+        public void Job08_19_FileWithEmptyFrameSettingsLoadsOnBothPages()
+        {
+            string cmdData = "TestToolData/user/CmdData/";
+            File.WriteAllText(cmdData + "无帧.xml", File.ReadAllText(cmdData + "AT命令.xml")
+                .Replace("FrameLenBytes=\"2\" FrameHead=\"7E\" FrameEnd=\"0D\"", "FrameLenBytes=\"\" FrameHead=\"\" FrameEnd=\"\""));
+            try
+            {
+                Page("tabPageNormalTest");
+                Click("BtnRenewCmdLineFiles");
+                ChooseCmdFile("comboBoxCmdLineFiles", "无帧");
+                Assert.Equal("AT+GMR", Ui(() => Get<TextLines>("textLines1").GetLinesVal(1)));
+                Page("tabPageDbCom");
+                Click("dbComY2RenewCmdLineFlieBtn");
+                ChooseCmdFile("dbComY2ComboBoxFileList", "无帧");
+                Assert.Equal("AT+GMR", Ui(() => Get<TextLines>("dbComTextLines").GetLinesVal(1)));
+            }
+            finally
+            {
+                File.Delete(cmdData + "无帧.xml");
+                Call("GetUseCmdLineFileList", true, true);
+            }
+        }
     }
 }

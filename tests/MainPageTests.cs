@@ -165,6 +165,16 @@ namespace TestTools.Tests
             }
             Assert.Equal("第:1次/共:3行/第:3行", Text("labelTxFilePageDisp"));
             WaitFor(() => !Ui(() => Get<CheckBox>("checkBoxFileSendByLine").Checked), "line mode to end");
+
+            // Turned on with an empty delay box and off before a line is sent: the locked buttons
+            // come back.
+            SetText("textBoxFileSendLineDlyMs", "");
+            Ui(() =>
+            {
+                Get<CheckBox>("checkBoxFileSendByLine").Checked = true;
+                Get<CheckBox>("checkBoxFileSendByLine").Checked = false;
+            });
+            Assert.True(Ui(() => Get<Button>("BtnCleanTx").Enabled && Get<Button>("BtnOpenFileForTx").Enabled));
         }
 
         [Fact]
@@ -324,6 +334,10 @@ namespace TestTools.Tests
                 Check("checkBoxCmdLineAutoTxStart", false);
                 Assert.Contains(clicked.Trim(), got);
             }
+            SetText("textBoxAutoTxCmdLineDlyMs", "");
+            Check("checkBoxCmdLineAutoTxStart", true);
+            Assert.False(Ui(() => Get<TextLines>("textLines1").Enabled));
+            Check("checkBoxCmdLineAutoTxStart", false);
             Assert.True(Ui(() => Get<TextLines>("textLines1").Enabled));
         }
 

@@ -67,7 +67,7 @@ namespace TestTools.Tests
             Assert.Equal(1, Call("RemoteAndLocalVersionCompare", "1.10.0", "1.9.5"));
             Assert.Equal(-1, Call("RemoteAndLocalVersionCompare", "1.9.5", "1.10.0"));
             Assert.Equal(0, Call("RemoteAndLocalVersionCompare", "1.0.0.4", "1.0.0.4"));
-            Assert.Equal(10, Call("RemoteAndLocalVersionCompare", "1.1", "1.0.0.4"));
+            Assert.Equal(-1, Call("RemoteAndLocalVersionCompare", "1.0.0", "1.0.0.4"));
             Assert.Equal("2.1.0", Call("GetRemoteLastVersionNum", "[V=2.1.0][notes]"));
             Assert.Null(Call("decodeRemoteVersionInfoFromNetFile", "{[open][news]}{[V=9.9.9.9]}"));
             Assert.Equal("\r\n测试消息\r\n----------------------------\r\n", ((string)Call("GetRemoteGoodNewsInfo", "[open][测试消息]")).Substring(30));
@@ -112,10 +112,13 @@ namespace TestTools.Tests
             foreach (string exe in new[] { "CmdLineEditer.exe", "ChartUserSet.exe" })
                 File.Copy(Stubs + exe, "TestToolData/bin/" + exe, true);
             File.WriteAllText("TestToolData/bin/readme.txt", "not a plugin");
+            File.WriteAllText("TestToolData/bin/CmdLineEditer.exe.config", "<configuration/>");
+            ToolStripMenuItem plugins = Ui(() => Get<MenuStrip>("MainWinMenuStrip").Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "插件"));
+            int before = Ui(() => plugins.DropDownItems.Count);
             Call("MenuAddAllPlugins");
             File.Delete("TestToolData/bin/readme.txt");
-            ToolStripMenuItem plugins = Ui(() => Get<MenuStrip>("MainWinMenuStrip").Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "插件"));
-            string[] entries = Ui(() => plugins.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).Distinct().OrderBy(t => t).ToArray());
+            File.Delete("TestToolData/bin/CmdLineEditer.exe.config");
+            string[] entries = Ui(() => plugins.DropDownItems.Cast<ToolStripItem>().Skip(before).Select(i => i.Text).OrderBy(t => t).ToArray());
             Assert.Equal(new[] { "ChartUserSet", "CmdLineEditer" }, entries);
             Ui(() => plugins.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "ChartUserSet").PerformClick());
             WaitForStarted("ChartUserSet.exe");
