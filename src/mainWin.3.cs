@@ -684,11 +684,8 @@ namespace TestTools
                 BtnSendData.Enabled = true;
                 textBoxFileSendLineDlyMs.Enabled = true;
                 btnComOpenClose1.Enabled = true;
-                BtnSaveRxData.Enabled = true;
-                BtnCleanRx.Enabled = true;
-                BtnCleanTx.Enabled = true;
-                BtnOpenFileForTx.Enabled = true;
-                BtnOpenRxSaveFileInRxRichBox.Enabled = true;
+                // Also enables again the buttons locked above, when turned off before a run began.
+                checkBoxFileSendByLineEnable(false);
             }
         }
         /// <summary>
