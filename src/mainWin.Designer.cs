@@ -1505,7 +1505,7 @@ namespace TestTools
             this.dbComY2SendRichTextBox.Location = new System.Drawing.Point(77, 15);
             this.dbComY2SendRichTextBox.Name = "dbComY2SendRichTextBox";
             this.dbComY2SendRichTextBox.Size = new System.Drawing.Size(247, 59);
-            this.dbComY2SendRichTextBox.TabIndex = PluginAmount;
+            this.dbComY2SendRichTextBox.TabIndex = 50;
             this.dbComY2SendRichTextBox.Text = "12345678";
             // 
             // groupBox1
@@ -1600,7 +1600,7 @@ namespace TestTools
             this.dbComY2CmdLineNextPageBtn.Location = new System.Drawing.Point(259, 54);
             this.dbComY2CmdLineNextPageBtn.Name = "dbComY2CmdLineNextPageBtn";
             this.dbComY2CmdLineNextPageBtn.Size = new System.Drawing.Size(46, 23);
-            this.dbComY2CmdLineNextPageBtn.TabIndex = PluginAmount;
+            this.dbComY2CmdLineNextPageBtn.TabIndex = 50;
             this.dbComY2CmdLineNextPageBtn.Text = "下页";
             this.dbComY2CmdLineNextPageBtn.UseVisualStyleBackColor = true;
             this.dbComY2CmdLineNextPageBtn.Click += new System.EventHandler(this.dbComY2CmdLineNextPageBtn_Click);
@@ -1626,7 +1626,7 @@ namespace TestTools
             // 
             // dbComY2FreamEndFilltextBox
             // 
-            this.dbComY2FreamEndFilltextBox.Location = new System.Drawing.Point(65, PluginAmount);
+            this.dbComY2FreamEndFilltextBox.Location = new System.Drawing.Point(65, 50);
             this.dbComY2FreamEndFilltextBox.Name = "dbComY2FreamEndFilltextBox";
             this.dbComY2FreamEndFilltextBox.Size = new System.Drawing.Size(67, 21);
             this.dbComY2FreamEndFilltextBox.TabIndex = 62;
@@ -1653,7 +1653,7 @@ namespace TestTools
             // 
             // dbComY2FrameEndTextBox
             // 
-            this.dbComY2FrameEndTextBox.Location = new System.Drawing.Point(35, PluginAmount);
+            this.dbComY2FrameEndTextBox.Location = new System.Drawing.Point(35, 50);
             this.dbComY2FrameEndTextBox.MaxLength = 2;
             this.dbComY2FrameEndTextBox.Name = "dbComY2FrameEndTextBox";
             this.dbComY2FrameEndTextBox.Size = new System.Drawing.Size(27, 21);
@@ -1817,7 +1817,7 @@ namespace TestTools
             this.groupBox3.Location = new System.Drawing.Point(14, 14);
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Size = new System.Drawing.Size(186, 95);
-            this.groupBox3.TabIndex = PluginAmount;
+            this.groupBox3.TabIndex = 50;
             this.groupBox3.TabStop = false;
             // 
             // btnCheckComCurveFrameStyle
@@ -1825,7 +1825,7 @@ namespace TestTools
             this.btnCheckComCurveFrameStyle.ForeColor = System.Drawing.Color.Red;
             this.btnCheckComCurveFrameStyle.Location = new System.Drawing.Point(130, 11);
             this.btnCheckComCurveFrameStyle.Name = "btnCheckComCurveFrameStyle";
-            this.btnCheckComCurveFrameStyle.Size = new System.Drawing.Size(PluginAmount, 23);
+            this.btnCheckComCurveFrameStyle.Size = new System.Drawing.Size(50, 23);
             this.btnCheckComCurveFrameStyle.TabIndex = 49;
             this.btnCheckComCurveFrameStyle.Text = "帧格式";
             this.btnCheckComCurveFrameStyle.UseVisualStyleBackColor = true;
@@ -1952,7 +1952,7 @@ namespace TestTools
             this.textBoxSpecialMaxVal.MaxLength = 5;
             this.textBoxSpecialMaxVal.Name = "textBoxSpecialMaxVal";
             this.textBoxSpecialMaxVal.Size = new System.Drawing.Size(62, 21);
-            this.textBoxSpecialMaxVal.TabIndex = PluginAmount;
+            this.textBoxSpecialMaxVal.TabIndex = 50;
             this.textBoxSpecialMaxVal.Text = "100";
             // 
             // checkBoxUseSpecialMaxVal
@@ -2301,7 +2301,7 @@ namespace TestTools
             this.groupBox6.Location = new System.Drawing.Point(19, 19);
             this.groupBox6.Name = "groupBox6";
             this.groupBox6.Size = new System.Drawing.Size(147, 188);
-            this.groupBox6.TabIndex = PluginAmount;
+            this.groupBox6.TabIndex = 50;
             this.groupBox6.TabStop = false;
             this.groupBox6.Text = "生成测试数据";
             // 
@@ -2310,7 +2310,7 @@ namespace TestTools
             this.btnStopGenerationTestData.Location = new System.Drawing.Point(71, 158);
             this.btnStopGenerationTestData.Name = "btnStopGenerationTestData";
             this.btnStopGenerationTestData.Size = new System.Drawing.Size(63, 23);
-            this.btnStopGenerationTestData.TabIndex = PluginAmount;
+            this.btnStopGenerationTestData.TabIndex = 50;
             this.btnStopGenerationTestData.Text = "停止";
             this.btnStopGenerationTestData.UseVisualStyleBackColor = true;
             this.btnStopGenerationTestData.Click += new System.EventHandler(this.btnStopGenerationTestData_Click);
@@ -2501,7 +2501,7 @@ namespace TestTools
             // comY1
             // 
             this.comY1.IsHexMode = true;
-            this.comY1.MaxComAmount = PluginAmount;
+            this.comY1.MaxComAmount = 50;
             this.comY1.NewLineWord = "\n";
             this.comY1.ReadBuffSize = 8192;
             this.comY1.ReceivedBytesThreshold = 1;

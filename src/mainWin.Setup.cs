@@ -41,9 +41,9 @@ namespace TestTools
         string linkLabelUserNetAddress = "https://github.com";
         string LabelUserNetDescirb = "https://github.com";
 
-        string[] NetName = new string[100]; //数组来存储URL名
-        string[] NetAddr = new string[100]; //数组存储URL地址
-        string[] NetDescribtion = new string[100];//数组存储URL备注说明
+        string[] NetName = new string[NetSupportAmount]; //数组来存储URL名
+        string[] NetAddr = new string[NetSupportAmount]; //数组存储URL地址
+        string[] NetDescribtion = new string[NetSupportAmount];//数组存储URL备注说明
 
         int NetIndex = 0;               //ping URL 的下标
         int NetAddressAmount = 0;       //ping URL 的数量
@@ -136,7 +136,7 @@ namespace TestTools
 
         //插件相关
         string PluginRootPath = "";         //插件目录
-        string[] pluginArr = new string[50];//插件数组
+        string[] pluginArr = new string[PluginAmount];//插件数组
 
 
         bool SendFileLineModeStartFlag = false;     //开始发送文件标志

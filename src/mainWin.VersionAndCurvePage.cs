@@ -1006,9 +1006,8 @@ namespace TestTools
             Random ms = new Random();
             for (int i = 0; i < viewX1Chart1.LineAmountNow; i++)
             {
-                // Random.Next excludes its upper bound, so the values run from 0 to PluginAmount -
-                // 1.
-                double D1 = ms.Next(0, PluginAmount);
+                // Random.Next excludes its upper bound, so the values run from 0 to 49.
+                double D1 = ms.Next(0, 50);
                 pf[i] = D1;
             }
             ret = viewX1Chart1.LineAddYDataSuccess(pf);

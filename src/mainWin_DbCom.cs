@@ -760,7 +760,7 @@ namespace TestTools
         {
             // The three arrays are indexed 0 to 99. Clearing them to "" is what makes the
             // empty-name check in GotoNextUserNetAddress555 skip unused slots.
-            for (int ii = 0; ii < 100; ii++)
+            for (int ii = 0; ii < NetSupportAmount; ii++)
             {
                 NetName[ii] = "";
                 NetAddr[ii] = "";
@@ -779,7 +779,7 @@ namespace TestTools
         {
             // Indexes of 100 and above are clamped to 99, so extra entries overwrite the last
             // slot. A negative index is not clamped.
-            if (index >= 100) index = 99;
+            if (index >= NetSupportAmount) index = NetSupportAmount - 1;
 
             NetName[index] = name;
             NetAddr[index] = address;
@@ -796,7 +796,7 @@ namespace TestTools
         private void GetNetNameAddress(int index, out string name, out string address, out string Describtion)
         {
             // Uses the same clamp to 99 as the setter.
-            if (index >= 100) index = 99;
+            if (index >= NetSupportAmount) index = NetSupportAmount - 1;
 
             name = NetName[index];
             address = NetAddr[index];
