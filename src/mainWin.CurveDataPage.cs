@@ -171,7 +171,6 @@ namespace TestTools
             UInt16 TestDataLineAmount = 100;
             UInt16 i;
             Random R = new Random();
-            byte[] Dat = new byte[40];
             byte j, j1;
             // A byte counter, so it wraps from 255 back to 0 after 256 frames.
             byte FrameCounter = 0;
@@ -249,7 +248,7 @@ namespace TestTools
                     {
                         j1 = 3;
 
-                        for (j = 0; j < 20; j = (byte)(j + 1))
+                        for (j = 0; j < 20; j++)
                         {
                             //------------
                             UInt16 test = (UInt16)R.Next(0, 65535);
@@ -278,7 +277,7 @@ namespace TestTools
                     else
                     {
                         j1 = 3;
-                        for (j = 0; j < 20; j = (byte)(j + 1))
+                        for (j = 0; j < 20; j++)
                         {
                             //------------
                             Int16 test = (Int16)R.Next(-32768, 32767);
@@ -314,7 +313,7 @@ namespace TestTools
                 richTextBoxComCurveInputData.ScrollToCaret();
 
                 // The bar tops out at TestDataLineAmount - 1 because i starts at 0.
-                SetProgressBarGeneratinTestValue((int)i);
+                SetProgressBarGeneratinTestValue(i);
                 Application.DoEvents();
             }
 
@@ -383,20 +382,15 @@ namespace TestTools
 
             string BufferStr2 = "4.3137 1.6471 0.3137 2.3922 2.5294 2.5098 1.3922 0.8039 2.2157 0.0000 0.0000 0.0000 0.0000 0.0000 0.0000 0.0000 0.0000 0.0000 0.0000 0.0000";
 
-            string Data = BufferStr2;
-
-            string[] splitData = Data.Split(' ');
+            string[] splitData = BufferStr2.Split(' ');
 
             int i;
-
-            double temp;
 
             for (i = 0; i < splitData.Length; i++)
             {
                 // Parsed with the current culture, so a locale that uses a comma as the decimal
                 // separator would throw on these values.
-                temp = Convert.ToDouble(splitData[i]);
-                BatteryVoltageCurveDat[i] = temp;
+                BatteryVoltageCurveDat[i] = Convert.ToDouble(splitData[i]);
             }
 
             Console.WriteLine(" ----------------- ");
@@ -445,10 +439,8 @@ namespace TestTools
 
             if (SaveFileDlg.ShowDialog() == DialogResult.OK)
             {
-                string[] file = Lines;
-                string FileName = SaveFileDlg.FileName;
                 // WriteAllLines replaces any existing file of the same name.
-                File.WriteAllLines(FileName, file);
+                File.WriteAllLines(SaveFileDlg.FileName, Lines);
             }
         }
 

@@ -380,8 +380,8 @@ namespace TestTools
                 uint buttonClickCnt = 0;
                 do
                 {
-                    buttonClickCnt = textLines1.GetLineButtonClickCnt((UInt32)i);
-                    textLines1.LineButtonClickCntDecOne((UInt32)i);
+                    buttonClickCnt = textLines1.GetLineButtonClickCnt(i);
+                    textLines1.LineButtonClickCntDecOne(i);
                 } while (buttonClickCnt != 0);
             }
 
@@ -510,8 +510,6 @@ namespace TestTools
             dialog.FilterIndex = 0;
             if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                // 文件绝对路径
-                string filePath = Path.GetFullPath(dialog.FileName);
                 // 文件内容
                 openFile = File.ReadAllLines(dialog.FileName);
                 foreach (string line in openFile)
@@ -596,7 +594,7 @@ namespace TestTools
             {
                 if (comY1.IsOpen)
                 {
-                    CmdLineAutoSendLineDlyMs = (UInt16)(dlyUint16);
+                    CmdLineAutoSendLineDlyMs = dlyUint16;
                     UserCmdLineAutoSendStartFlag = true;
                     textBoxAutoTxCmdLineDlyMs.Enabled = false;
                     textLines1.Enabled = false;

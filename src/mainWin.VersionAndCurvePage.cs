@@ -65,24 +65,13 @@ namespace TestTools
         /// </summary>
         private string GetLocalVersionNumber()
         {
-            string localVersionValue = "";
             Assembly assembly = Assembly.GetExecutingAssembly();
 
-            AssemblyDescriptionAttribute assemblyDescription = (AssemblyDescriptionAttribute)
-            Attribute.GetCustomAttribute(assembly,
-            typeof(AssemblyDescriptionAttribute));
-            AssemblyCopyrightAttribute assemblyCopyright = (AssemblyCopyrightAttribute)
-            Attribute.GetCustomAttribute(assembly,
-            typeof(AssemblyCopyrightAttribute));
-            AssemblyCompanyAttribute assemblyCompany = (AssemblyCompanyAttribute)
-            Attribute.GetCustomAttribute(assembly,
-            typeof(AssemblyCompanyAttribute));
             AssemblyFileVersionAttribute assemblyVersion = (AssemblyFileVersionAttribute)
             Attribute.GetCustomAttribute(assembly,
             typeof(AssemblyFileVersionAttribute));
-            localVersionValue = assemblyVersion.Version;
 
-            return localVersionValue;
+            return assemblyVersion.Version;
         }
         //遍历服务器与客户端对比的版本号
         private int RemoteAndLocalVersionCompare(string RemoteVer, string LocalVer)
@@ -280,8 +269,6 @@ namespace TestTools
         {
             if (DisplayComCurveOutputDataFlag)
             {
-                Dictionary<string, string>.ValueCollection valueCol = CfgDictionary.Values;
-                Dictionary<string, string>.KeyCollection keyCol = CfgDictionary.Keys;
                 string dispCfg = "";
                 // Rebuilds each entry in the same "{key,value}" line form the file uses.
                 foreach (KeyValuePair<string, string> kvp in CfgDictionary)
@@ -1007,8 +994,7 @@ namespace TestTools
             for (int i = 0; i < viewX1Chart1.LineAmountNow; i++)
             {
                 // Random.Next excludes its upper bound, so the values run from 0 to 49.
-                double D1 = ms.Next(0, 50);
-                pf[i] = D1;
+                pf[i] = ms.Next(0, 50);
             }
             ret = viewX1Chart1.LineAddYDataSuccess(pf);
 

@@ -92,7 +92,6 @@ namespace TestTools
         private void ComRxDataProcessThread()
         {
             string text = "";
-            TimeSpan waittime = new TimeSpan(0, 0, 2);
             // The short start delay gives the form and ports time to finish setting up before the
             // first poll.
             Thread.Sleep(200);
@@ -185,7 +184,6 @@ namespace TestTools
         private void dbComY1RxDataProcessThread()
         {
             string text = "";
-            TimeSpan waittime = new TimeSpan(0, 0, 2);
             Thread.Sleep(200);
             Console.WriteLine("Name:" + Thread.CurrentThread.Name);
             Console.WriteLine("ManagedThreadId:" + Thread.CurrentThread.ManagedThreadId);
@@ -250,7 +248,6 @@ namespace TestTools
         private void dbComY2RxDataProcessThread()
         {
             string text = "";
-            TimeSpan waittime = new TimeSpan(0, 0, 2);
             Thread.Sleep(200);
             Console.WriteLine("Name:" + Thread.CurrentThread.Name);
             Console.WriteLine("ManagedThreadId:" + Thread.CurrentThread.ManagedThreadId);
@@ -319,7 +316,6 @@ namespace TestTools
         /// </summary>
         private void dbComY2TxCmdLineDataProcessThread()
         {
-            TimeSpan waittime = new TimeSpan(0, 0, 2);
             Thread.Sleep(200);
             Console.WriteLine("Name:" + Thread.CurrentThread.Name);
             Console.WriteLine("ManagedThreadId:" + Thread.CurrentThread.ManagedThreadId);
@@ -507,7 +503,6 @@ namespace TestTools
         /// </summary>
         private void ComTxCmdLineDataProcessThread()
         {
-            TimeSpan waittime = new TimeSpan(0, 0, 2);
             Thread.Sleep(200);
             Console.WriteLine("Name:" + Thread.CurrentThread.Name);
             Console.WriteLine("ManagedThreadId:" + Thread.CurrentThread.ManagedThreadId);
@@ -680,7 +675,6 @@ namespace TestTools
         /// </summary>
         private void ComFileLineAutoTxProcessThread()
         {
-            TimeSpan waittime = new TimeSpan(0, 0, 2);
             Thread.Sleep(200);
             Console.WriteLine("Name:" + Thread.CurrentThread.Name);
             Console.WriteLine("ManagedThreadId:" + Thread.CurrentThread.ManagedThreadId);
@@ -715,7 +709,7 @@ namespace TestTools
                                     }
                                     // The delay comes before each line, so the first line also
                                     // waits the full delay.
-                                    Thread.Sleep((int)(SendFileLineModeLineDlyMs));
+                                    Thread.Sleep(SendFileLineModeLineDlyMs);
                                     // The current line counter is not reset here. It goes up from
                                     // whatever value it had when the run started.
                                     SendFileLineModeCurrentline++;
@@ -763,7 +757,6 @@ namespace TestTools
         private void ComPagesAutoTxProcessThread()
         {
             ushort cycle = 0;
-            TimeSpan waittime = new TimeSpan(0, 0, 2);
             Thread.Sleep(200);
             Console.WriteLine("Name:" + Thread.CurrentThread.Name);
             Console.WriteLine("ManagedThreadId:" + Thread.CurrentThread.ManagedThreadId);
@@ -840,7 +833,7 @@ namespace TestTools
                                 // 20, empty lines included.
                                 LabelDispFileTxLineNum(cycle, 20, i + 1);
                                 // The line delay is used only after a line that was actually sent.
-                                Thread.Sleep((int)(CmdLineAutoSendLineDlyMs));
+                                Thread.Sleep(CmdLineAutoSendLineDlyMs);
 
                             }
                         }
@@ -882,7 +875,7 @@ namespace TestTools
                 }
                 if (NeedDispNewVersionOrGoodNewsFlag)
                 {
-                    string xxx = GetRemoteVersionsInfo(this.VersionWebBrowser.DocumentText);
+                    GetRemoteVersionsInfo(this.VersionWebBrowser.DocumentText);
                     // Once some remote version text has been read, both flags are cleared, so the
                     // check and the retries stop.
                     if (RemoteLastVersionContent != "")
@@ -974,7 +967,7 @@ namespace TestTools
                     Console.WriteLine(reply.Status);
                 }
             }
-            catch (PingException eee)
+            catch (PingException)
             {
 
             }
@@ -1144,7 +1137,6 @@ namespace TestTools
         //接收数据处理线程
         private void CurveComRxDataProcessThread()
         {
-            TimeSpan waittime = new TimeSpan(0, 0, 2);
             Thread.Sleep(200);
             Console.WriteLine("Name:" + Thread.CurrentThread.Name);
             Console.WriteLine("ManagedThreadId:" + Thread.CurrentThread.ManagedThreadId);
