@@ -167,7 +167,7 @@ namespace TestTools
         /// </summary>
         private void GenerationTestFrameData()
         {
-            bool FormatCorrectFlag = true;
+            bool UnsignedDataFlag = true;
             UInt16 TestDataLineAmount = 100;
             UInt16 i;
             Random R = new Random();
@@ -204,11 +204,11 @@ namespace TestTools
             // "双向" selects signed random values. Any other choice gives unsigned ones.
             if (comboBoxTestDataDirection.Text == "双向")
             {
-                FormatCorrectFlag = false;
+                UnsignedDataFlag = false;
             }
             else
             {
-                FormatCorrectFlag = true;
+                UnsignedDataFlag = true;
             }
 
             TestDataUseBytes = Convert.ToByte(comboBoxTestDateUseBytes.Text.Trim());
@@ -232,7 +232,7 @@ namespace TestTools
 
                 FrameData[2] = FrameCounter++;  // 计数
 
-                if (FormatCorrectFlag)
+                if (UnsignedDataFlag)
                 {
                     if (TestDataUseBytes == 1)
                     {

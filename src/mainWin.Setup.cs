@@ -381,7 +381,7 @@ namespace TestTools
         //保存发送的命令行数据
         private void BtnSaveEditCmdLine_Click(object sender, EventArgs e)
         {
-            UserCmdLine T1 = new UserCmdLine();
+            UserCmdLine OnePageCmdLine = new UserCmdLine();
 
             uint textCounter = 0;
             string textCmdLineName;
@@ -396,14 +396,14 @@ namespace TestTools
                 textCmdLineVal = textLines1.GetLinesVal(textCounter);
                 textCmdLineHex = textLines1.GetLineFeature(textCounter);
 
-                T1.SetCmdLine(CmdLineCntT, textCmdLineHex, textCmdLineName, textCmdLineVal);
+                OnePageCmdLine.SetCmdLine(CmdLineCntT, textCmdLineHex, textCmdLineName, textCmdLineVal);
                 textCounter++;
             }
             // The page is saved under the page number now shown, so the page counter has to match
             // what is on screen before this runs.
-            T1.SetPageID(CmdLinePageNumNow);
+            OnePageCmdLine.SetPageID(CmdLinePageNumNow);
 
-            ProCmdLineFile.UpdateOnePage(CurrentUserCmdLineFilePath, T1);
+            ProCmdLineFile.UpdateOnePage(CurrentUserCmdLineFilePath, OnePageCmdLine);
         }
 
         //用户CmdLineFilesComboBox更换

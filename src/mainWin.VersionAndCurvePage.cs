@@ -990,11 +990,11 @@ namespace TestTools
             bool ret = true;
             // The array holds 20 values, so LineAmountNow must not exceed 20.
             double[] pf = new double[20];
-            Random ms = new Random();
+            Random random = new Random();
             for (int i = 0; i < viewX1Chart1.LineAmountNow; i++)
             {
                 // Random.Next excludes its upper bound, so the values run from 0 to 49.
-                pf[i] = ms.Next(0, 50);
+                pf[i] = random.Next(0, 50);
             }
             ret = viewX1Chart1.LineAddYDataSuccess(pf);
 

@@ -80,12 +80,12 @@ namespace TestTools
         private void ComRxThreadStart()
         {
             //ComPort数据多线程
-            Thread bmpScanThread = new Thread(ComRxDataProcessThread);
+            Thread comRxThread = new Thread(ComRxDataProcessThread);
             // Background threads do not keep the process alive, so closing the form ends this
             // endless loop.
-            bmpScanThread.IsBackground = true;
-            bmpScanThread.Name = "com rx data process";
-            bmpScanThread.Start();
+            comRxThread.IsBackground = true;
+            comRxThread.Name = "com rx data process";
+            comRxThread.Start();
         }
 
         //接收数据处理线程
@@ -173,11 +173,11 @@ namespace TestTools
         private void dbComY1RxThreadStart()
         {
             //ComPort数据多线程
-            Thread bmpScanThread = new Thread(dbComY1RxDataProcessThread);
+            Thread dbComY1RxThread = new Thread(dbComY1RxDataProcessThread);
             // Background thread, so it ends when the application closes.
-            bmpScanThread.IsBackground = true;
-            bmpScanThread.Name = "dbComY1 rx data process";
-            bmpScanThread.Start();
+            dbComY1RxThread.IsBackground = true;
+            dbComY1RxThread.Name = "dbComY1 rx data process";
+            dbComY1RxThread.Start();
         }
 
         //接收数据处理线程
@@ -237,11 +237,11 @@ namespace TestTools
         private void dbComY2RxThreadStart()
         {
             //ComPort数据多线程
-            Thread bmpScanThread = new Thread(dbComY2RxDataProcessThread);
+            Thread dbComY2RxThread = new Thread(dbComY2RxDataProcessThread);
             // Background thread, so it ends when the application closes.
-            bmpScanThread.IsBackground = true;
-            bmpScanThread.Name = "dbComY1 rx data process";
-            bmpScanThread.Start();
+            dbComY2RxThread.IsBackground = true;
+            dbComY2RxThread.Name = "dbComY2 rx data process";
+            dbComY2RxThread.Start();
         }
 
         //接收数据处理线程
@@ -304,10 +304,10 @@ namespace TestTools
         private void dbComY2TxCmdLineThreadStart()
         {
             //ComPort数据多线程
-            Thread bmpScanThread = new Thread(dbComY2TxCmdLineDataProcessThread);
-            bmpScanThread.IsBackground = true;
-            bmpScanThread.Name = "dbComY2 Tx Cmd Line data process";
-            bmpScanThread.Start();
+            Thread dbComTxCmdLineThread = new Thread(dbComY2TxCmdLineDataProcessThread);
+            dbComTxCmdLineThread.IsBackground = true;
+            dbComTxCmdLineThread.Name = "dbComY2 Tx Cmd Line data process";
+            dbComTxCmdLineThread.Start();
         }
 
         /// <summary>
@@ -491,10 +491,10 @@ namespace TestTools
         private void ComTxCmdLineThreadStart()
         {
             //ComPort数据多线程
-            Thread bmpScanThread = new Thread(ComTxCmdLineDataProcessThread);
-            bmpScanThread.IsBackground = true;
-            bmpScanThread.Name = "com Tx Cmd Line data process";
-            bmpScanThread.Start();
+            Thread comTxCmdLineThread = new Thread(ComTxCmdLineDataProcessThread);
+            comTxCmdLineThread.IsBackground = true;
+            comTxCmdLineThread.Name = "com Tx Cmd Line data process";
+            comTxCmdLineThread.Start();
         }
 
         /// <summary>
@@ -664,10 +664,10 @@ namespace TestTools
         private void ComFileLineAutoTxThreadStart()
         {
             //ComPort数据多线程
-            Thread bmpScanThread = new Thread(ComFileLineAutoTxProcessThread);
-            bmpScanThread.IsBackground = true;
-            bmpScanThread.Name = "com Auto File Line process";
-            bmpScanThread.Start();
+            Thread fileLineAutoTxThread = new Thread(ComFileLineAutoTxProcessThread);
+            fileLineAutoTxThread.IsBackground = true;
+            fileLineAutoTxThread.Name = "com Auto File Line process";
+            fileLineAutoTxThread.Start();
         }
 
         /// <summary>
@@ -744,10 +744,10 @@ namespace TestTools
         private void ComPagesAutoTxThreadStart()
         {
             //ComPort数据多线程
-            Thread bmpScanThread = new Thread(ComPagesAutoTxProcessThread);
-            bmpScanThread.IsBackground = true;
-            bmpScanThread.Name = "com Pages Auto Tx process";
-            bmpScanThread.Start();
+            Thread pagesAutoTxThread = new Thread(ComPagesAutoTxProcessThread);
+            pagesAutoTxThread.IsBackground = true;
+            pagesAutoTxThread.Name = "com Pages Auto Tx process";
+            pagesAutoTxThread.Start();
         }
 
         /// <summary>
@@ -935,10 +935,10 @@ namespace TestTools
         //UserNetAddress最新信息获取线程启动
         private void UserNetAddressNewVersionMonitorThreadStart()
         {
-            Thread waitSndThread2 = new Thread(UserNetAddressNewVersionMonitorThread);
-            waitSndThread2.IsBackground = true;
-            waitSndThread2.Name = "New Version Monitor Thread";
-            waitSndThread2.Start();
+            Thread monitorThread = new Thread(UserNetAddressNewVersionMonitorThread);
+            monitorThread.IsBackground = true;
+            monitorThread.Name = "New Version Monitor Thread";
+            monitorThread.Start();
         }
 
         //检测用户PC是否可以PING通
@@ -984,15 +984,15 @@ namespace TestTools
         {
             // Budget of five address re-fetches. Starting ReconnectReTryCnt at 10 makes the first
             // re-fetch come after about 5 s, and later ones 15 s apart.
-            int VersionReconnectingTryCnt = 5;
+            int NetAddrReconnectTryCnt = 5;
             int ReconnectReTryCnt = 10;
 
             // Budget of five version re-checks. Starting CntTimeClock at 15 makes the first one
             // come on the first pass after ping works, and later ones 15 s apart.
-            int cnt256s = 5;
+            int VersionRecheckTryCnt = 5;
             int CntTimeClock = 15;
             // At most 15 ping tries, one per second, before it stops trying.
-            int ggCntTimeClock = 15;
+            int PingTryCnt = 15;
             string name = "东方串口";
             string addr = "https://repo.example/DongFangCom";
             string describ = "东方串口(示例用户)";
@@ -1005,9 +1005,9 @@ namespace TestTools
             Thread.Sleep(5000);
             while (true)
             {
-                if (ggCntTimeClock >0 && !UserPingNetSuccessFlag)
+                if (PingTryCnt >0 && !UserPingNetSuccessFlag)
                 {
-                    ggCntTimeClock--;
+                    PingTryCnt--;
                     //检测用户PC是否可以PING通www.baidu.com
                     UserPcPingNet();
                 }
@@ -1016,10 +1016,10 @@ namespace TestTools
                     if (NeedReconnectUrlForVersionFlag)
                     {
                         CntTimeClock++;
-                        if (CntTimeClock >= 15 && cnt256s > 0)
+                        if (CntTimeClock >= 15 && VersionRecheckTryCnt > 0)
                         {
                             CntTimeClock = 0;
-                            cnt256s--;
+                            VersionRecheckTryCnt--;
                             // The re-fetch is requested only while a new-version display is still
                             // pending.
                             DispNewVersionGoodNewsText(NeedDispNewVersionOrGoodNewsFlag);
@@ -1037,12 +1037,12 @@ namespace TestTools
                         else
                         {
                             ReconnectReTryCnt++;
-                            if (ReconnectReTryCnt >= 15 && VersionReconnectingTryCnt > 0)
+                            if (ReconnectReTryCnt >= 15 && NetAddrReconnectTryCnt > 0)
                             {
                                 ReconnectReTryCnt = 0;
-                                VersionReconnectingTryCnt--;
+                                NetAddrReconnectTryCnt--;
                                 LinkLabelAddLinkText(name, describ, true);
-                                Console.WriteLine("ReconnectTryCnt:" + VersionReconnectingTryCnt.ToString());
+                                Console.WriteLine("ReconnectTryCnt:" + NetAddrReconnectTryCnt.ToString());
                             }
                         }
                         // Called every pass. With an empty name the label keeps its previous text.
@@ -1189,11 +1189,11 @@ namespace TestTools
         private void ComCurveMonitorThreadStart()
         {
             //ComPort数据多线程
-            Thread cmdLineThread = new Thread(ComCurveMonitorThread);
+            Thread curveMonitorThread = new Thread(ComCurveMonitorThread);
             // Background thread, so it ends when the application closes.
-            cmdLineThread.IsBackground = true;
-            cmdLineThread.Name = "ComCurveMonitorThread";
-            cmdLineThread.Start();
+            curveMonitorThread.IsBackground = true;
+            curveMonitorThread.Name = "ComCurveMonitorThread";
+            curveMonitorThread.Start();
         }
 
         #endregion 

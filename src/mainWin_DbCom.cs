@@ -270,15 +270,15 @@ namespace TestTools
             if (dbComY1.IsOpen)
             {
                 // Leading and trailing whitespace, including a final newline, is never sent.
-                string sign = dbComY1SendRichTextBox.Text.Trim();
+                string sendStr = dbComY1SendRichTextBox.Text.Trim();
 
                 if (dbComY1HexSendFlag)
                 {
-                    dbComY1.Send(true, sign);
+                    dbComY1.Send(true, sendStr);
                 }
                 else
                 {
-                    dbComY1.Send(false, sign);
+                    dbComY1.Send(false, sendStr);
                 }
                 // Only the TX count is refreshed here; the RX count is updated elsewhere.
                 dbComY1TxCntTextBox.Text = dbComY1.TxCounterVal.ToString();
@@ -301,22 +301,22 @@ namespace TestTools
         /// </summary>
         private void SetDbComY2CmdLineDispDataToUI(UserCmdLineSets userCmdLineSet)
         {
-            uint linIni = 0;
+            uint lineIndex = 0;
             string linName = "";
             string linFeatureString = "";
             string linDataString = "";
             string useFrameCtlWord = "";
 
-            string bUseFrameLenBytes = "";
-            string bUseFrameFront = "";
-            string bUseFrameEnd = "";
+            string strUseFrameLenBytes = "";
+            string strUseFrameHead = "";
+            string strUseFrameEnd = "";
 
             string strUseFrameFillHead = "";
             string strUseFrameFillEnd = "";
 
             string strWorkInCtlMode = "";
             //将命令行页面及与帧控制有关的数据 送给相关控件
-            userCmdLineSet.GetFrameCtlWord(ref useFrameCtlWord, ref bUseFrameLenBytes, ref bUseFrameFront, ref bUseFrameEnd);
+            userCmdLineSet.GetFrameCtlWord(ref useFrameCtlWord, ref strUseFrameLenBytes, ref strUseFrameHead, ref strUseFrameEnd);
             userCmdLineSet.GetFrameFillWord(ref strUseFrameFillHead, ref strUseFrameFillEnd);
             strWorkInCtlMode = userCmdLineSet.GetUseFillFrameEndOnly();
             // Any value other than "yes", ignoring case and whitespace, counts as off.
@@ -330,14 +330,14 @@ namespace TestTools
                 dbComY2UseOnlyFillFrameEndcheckBox.Checked = false;
                 dbComY2FrameCtlOnlyFillEndFlag = false;
             }
-            dbComY2FrameHeadTextBox.Text = bUseFrameFront.Trim();
+            dbComY2FrameHeadTextBox.Text = strUseFrameHead.Trim();
             dbComY2FrameHeadFilltextBox.Text = strUseFrameFillHead.Trim();
-            dbComY2FrameEndTextBox.Text = bUseFrameEnd.Trim();
+            dbComY2FrameEndTextBox.Text = strUseFrameEnd.Trim();
             dbComY2FreamEndFilltextBox.Text = strUseFrameFillEnd.Trim().ToLower();
             // Only "1" or "2" checks a radio button. Any other value leaves both unchecked.
-            if (bUseFrameLenBytes.Trim() == "1") dbComY2FrameLenUse1ByteRadioButton.Checked = true;
+            if (strUseFrameLenBytes.Trim() == "1") dbComY2FrameLenUse1ByteRadioButton.Checked = true;
             else dbComY2FrameLenUse1ByteRadioButton.Checked = false;
-            if (bUseFrameLenBytes.Trim() == "2") dbComY2FrameLenUse2ByteRadioButton.Checked = true;
+            if (strUseFrameLenBytes.Trim() == "2") dbComY2FrameLenUse2ByteRadioButton.Checked = true;
             else dbComY2FrameLenUse2ByteRadioButton.Checked = false;
 
             dbComY2CmdLinePageNamelabel.Text = userCmdLineSet.GetPageName();
@@ -350,8 +350,8 @@ namespace TestTools
                 dbComY2bFrameEnd = Convert.ToByte(dbComY2FrameEndTextBox.Text.Trim(), 16);
             // The length-byte count is parsed as decimal and throws on non-numeric text. The
             // result is clamped to 1..2, so "3" becomes 2 and "0" becomes 1.
-            if (bUseFrameLenBytes.Trim() != "")
-                dbComY2bFrameLenUseBytes = Convert.ToByte(bUseFrameLenBytes.Trim());
+            if (strUseFrameLenBytes.Trim() != "")
+                dbComY2bFrameLenUseBytes = Convert.ToByte(strUseFrameLenBytes.Trim());
             if (dbComY2bFrameLenUseBytes > 2) dbComY2bFrameLenUseBytes = 2;
             if (dbComY2bFrameLenUseBytes < 1) dbComY2bFrameLenUseBytes = 1;
 
@@ -367,10 +367,10 @@ namespace TestTools
                 // them is what gets shown for that line.
                 userCmdLineSet.GetCmdLine(i, ref linFeatureString, ref linName, ref linDataString);
 
-                dbComTextLines.SetLinesName(linIni, linName);
-                dbComTextLines.SetLinesVal(linIni, linDataString);
-                dbComTextLines.SetLineFeature(linIni, linFeatureString);
-                linIni++;
+                dbComTextLines.SetLinesName(lineIndex, linName);
+                dbComTextLines.SetLinesVal(lineIndex, linDataString);
+                dbComTextLines.SetLineFeature(lineIndex, linFeatureString);
+                lineIndex++;
             }
 
             /// apply the cmdline frame ctl data
@@ -391,7 +391,7 @@ namespace TestTools
         /// </summary>
         private void SetDbComY2CmdLineDispDataToUI(UserCmdLine OnePageCmdLine)
         {
-            uint linIni = 0;
+            uint lineIndex = 0;
             string linName = "";
             string linFeatureString = "";
             string linDataString = "";
@@ -400,10 +400,10 @@ namespace TestTools
             {
                 OnePageCmdLine.GetCmdLine(i, ref linFeatureString, ref linName, ref linDataString);
 
-                dbComTextLines.SetLinesName(linIni, linName);
-                dbComTextLines.SetLinesVal(linIni, linDataString);
-                dbComTextLines.SetLineFeature(linIni, linFeatureString);
-                linIni++;
+                dbComTextLines.SetLinesName(lineIndex, linName);
+                dbComTextLines.SetLinesVal(lineIndex, linDataString);
+                dbComTextLines.SetLineFeature(lineIndex, linFeatureString);
+                lineIndex++;
             }
         }
 
@@ -478,15 +478,15 @@ namespace TestTools
         {
             if (dbComY2.IsOpen)
             {
-                string sign = dbComY2SendRichTextBox.Text.Trim();
+                string sendStr = dbComY2SendRichTextBox.Text.Trim();
 
                 if (dbComY2HexSendFlag)
                 {
-                    dbComY2.Send(true, sign);
+                    dbComY2.Send(true, sendStr);
                 }
                 else
                 {
-                    dbComY2.Send(false, sign);
+                    dbComY2.Send(false, sendStr);
                 }
                 dbComY2TxCntTextBox.Text = dbComY2.TxCounterVal.ToString();
             }
@@ -759,7 +759,7 @@ namespace TestTools
         private void SetNetNameAddressInit()
         {
             // The three arrays are indexed 0 to 99. Clearing them to "" is what makes the
-            // empty-name check in GotoNextUserNetAddress555 skip unused slots.
+            // empty-name check in GotoNextUserNetAddress skip unused slots.
             for (int ii = 0; ii < NetSupportAmount; ii++)
             {
                 NetName[ii] = "";
@@ -900,7 +900,7 @@ namespace TestTools
         /// <summary>
         /// 指向下一个网址同时，显示下一个网址的名字
         /// </summary>
-        private void GotoNextUserNetAddress555()
+        private void GotoNextUserNetAddress()
         {
             string name, addr, describ;
             ///先获取管理的网址信息 私有变量linkLabelUserNetAddress 和 LabelUserNetDescirb
