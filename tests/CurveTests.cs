@@ -88,7 +88,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job20_ConfigurationSetsTheChart()
+        public void ConfigurationSetsTheChart()
         {
             ChooseConfig("ChartCfgStd");
             ViewX1Chart chart = Get<ViewX1Chart>("viewX1Chart1");
@@ -105,7 +105,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job20_WrongConfigurationIsRefused()
+        public void WrongConfigurationIsRefused()
         {
             File.WriteAllLines(ConfigDir + "zShort.ini", File.ReadAllLines(ConfigDir + "ChartCfgStd.ini").Take(30));
             WriteConfig("zVersion2", "2.0", 1, 8, 1, "0", "0");
@@ -121,7 +121,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job21_FramesFromTheCurvePortBecomePoints()
+        public void FramesFromTheCurvePortBecomePoints()
         {
             ChooseConfig("ChartCfgStd");
             OpenCurvePort();
@@ -137,7 +137,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job21_FramesFromTheMainPage()
+        public void FramesFromTheMainPage()
         {
             ChooseConfig("ChartCfgStd");
             Page("tabPageNormalTest");
@@ -154,7 +154,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job21_CutFramesTimeOutAndOverrunsAreDropped()
+        public void CutFramesTimeOutAndOverrunsAreDropped()
         {
             ChooseConfig("ChartCfgStd");
             OpenCurvePort();
@@ -176,7 +176,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job21_TwoBytePointsSignedWithOffsets()
+        public void TwoBytePointsSignedWithOffsets()
         {
             WriteConfig("zSigned16", "1.0", 2, 16, 2, "100", "0.5");
             ChooseConfig("zSigned16");
@@ -192,7 +192,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job21_TwoBytePointsUnsignedAndTheSpecialMaxValue()
+        public void TwoBytePointsUnsignedAndTheSpecialMaxValue()
         {
             WriteConfig("zUnsigned16", "1.0", 2, 16, 1, "0", "0");
             ChooseConfig("zUnsigned16");
@@ -211,7 +211,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job22_ChartControls()
+        public void ChartControls()
         {
             ChooseConfig("ChartCfgStd");
             Ui(() =>
@@ -246,7 +246,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job23_GenerateStopClearAndSaveTestFrames()
+        public void GenerateStopClearAndSaveTestFrames()
         {
             Page("tabPageCurveData");
             Ui(() =>
@@ -263,15 +263,15 @@ namespace TestTools.Tests
             Assert.EndsWith(" 66 ", frames[4]);
             Assert.Equal(44, frames[4].Trim().Split(' ').Length);
 
-            string file = Path.GetFullPath("job23.txt");
+            string file = Path.GetFullPath("testFrames.txt");
             File.Delete(file);
             Dialog(() => Get<Button>("btnSaveTestData").PerformClick(), "Yes");
             ChooseFile(() => { }, file);
             WaitFor(() => File.Exists(file), "the saved frames");
             Assert.Equal(frames, File.ReadAllLines(file).Where(l => l != "").ToArray());
-            Ui(() => Get<TextBox>("textBoxSaveRxDataFileName").Text = "job23");
+            Ui(() => Get<TextBox>("textBoxSaveRxDataFileName").Text = "testFrames");
             Dialog(() => Get<Button>("btnSaveTestData").PerformClick(), "No");
-            Assert.StartsWith("TestToolData\\user\\ReceiveData\\ 文件名：job23", Dialog(() => { }));
+            Assert.StartsWith("TestToolData\\user\\ReceiveData\\ 文件名：testFrames", Dialog(() => { }));
             string said = Dialog(() => { });
             if (said.Contains("现已创建"))
             {
@@ -280,7 +280,7 @@ namespace TestTools.Tests
                 said = Dialog(() => { });
             }
             Assert.Contains("保存成功", said);
-            Assert.Equal(frames, File.ReadAllLines(Directory.GetFiles("TestToolData/user/ReceiveData", "job23_(*).txt").OrderBy(File.GetLastWriteTime).Last()).Where(l => l != "").ToArray());
+            Assert.Equal(frames, File.ReadAllLines(Directory.GetFiles("TestToolData/user/ReceiveData", "testFrames_(*).txt").OrderBy(File.GetLastWriteTime).Last()).Where(l => l != "").ToArray());
 
             Click("btnComCurveInputData");
             Assert.Equal("", Text("richTextBoxComCurveInputData"));
@@ -298,7 +298,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job24_InputFramesAndOutputValuesAreShown()
+        public void InputFramesAndOutputValuesAreShown()
         {
             ChooseConfig("ChartCfgStd");
             OpenCurvePort();
@@ -317,7 +317,7 @@ namespace TestTools.Tests
             StopAdding();
             Page("tabPageCurveData");
             Ui(() => Get<CheckBox>("checkBoxDispComCurveOutputData").Checked = false);
-            string file = Path.GetFullPath("job24.txt");
+            string file = Path.GetFullPath("curveOutput.txt");
             File.Delete(file);
             ChooseFile(() => Get<Button>("btnSaveComCurveOutputData").PerformClick(), file);
             WaitFor(() => File.Exists(file) && File.ReadAllText(file).Contains("20.0000 40.0000 3.0000"), "the saved output");

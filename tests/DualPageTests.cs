@@ -34,7 +34,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job18_TwoPortsReceiveAndSend()
+        public void TwoPortsReceiveAndSend()
         {
             OpenDualPorts();
             using (SerialPort device1 = Device(1))
@@ -71,7 +71,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job19_LinesUseTheDualPageFramesAndTheChosenPort()
+        public void LinesUseTheDualPageFramesAndTheChosenPort()
         {
             OpenDualPorts();
             string cmdData = "TestToolData/user/CmdData/";
@@ -110,7 +110,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job08_19_FileWithEmptyFrameSettingsLoadsOnBothPages()
+        public void FileWithEmptyFrameSettingsLoadsOnBothPages()
         {
             string cmdData = "TestToolData/user/CmdData/";
             File.WriteAllText(cmdData + "无帧.xml", File.ReadAllText(cmdData + "AT命令.xml")

@@ -40,7 +40,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job01_PortListAndOpenClose()
+        public void PortListAndOpenClose()
         {
             Check("checkBoxDispLocalComNum1", false);
             Assert.Equal("COM1", Ui(() => Get<ComboBox>("comboBoxLocalComNum1").Items[0]));
@@ -55,7 +55,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job01_PortThatCannotOpenStaysClosed()
+        public void PortThatCannotOpenStaysClosed()
         {
             CloseMainPort();
             Check("checkBoxDispLocalComNum1", false);
@@ -66,7 +66,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job02_ReceiveHexAndText()
+        public void ReceiveHexAndText()
         {
             OpenMainPort();
             using (SerialPort device = Device(0))
@@ -87,7 +87,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job03_SendHexAndTextAndClear()
+        public void SendHexAndTextAndClear()
         {
             CloseMainPort();
             Assert.Equal("请先打开串口", Dialog(() => Get<Button>("BtnSendData").PerformClick()));
@@ -118,7 +118,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job03_HexTextThatIsNotHexSendsNothing()
+        public void HexTextThatIsNotHexSendsNothing()
         {
             OpenMainPort();
             using (SerialPort device = Device(0))
@@ -133,15 +133,15 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job04_05_SaveReceivedDataAndOpenIt()
+        public void SaveReceivedDataAndOpenIt()
         {
             SetText("richTextBoxDispRxData", "0A FF \nsecond line");
-            SetText("textBoxSaveRxDataFileName", "job4");
+            SetText("textBoxSaveRxDataFileName", "rxSaved");
             string said = Dialog(() => Get<Button>("BtnSaveRxData").PerformClick());
             if (said.Contains("现已创建"))
                 said = Dialog(() => Get<Button>("BtnSaveRxData").PerformClick());
             Assert.Contains("保存成功", said);
-            string saved = Directory.GetFiles("TestToolData/user/ReceiveData", "job4_(*).txt").OrderBy(File.GetLastWriteTime).Last();
+            string saved = Directory.GetFiles("TestToolData/user/ReceiveData", "rxSaved_(*).txt").OrderBy(File.GetLastWriteTime).Last();
             Assert.Equal(new[] { "0A FF ", "second line" }, File.ReadAllLines(saved));
 
             Click("BtnCleanRx");
@@ -150,9 +150,9 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job06_SendFileLineByLine()
+        public void SendFileLineByLine()
         {
-            string file = Path.GetFullPath("job6.txt");
+            string file = Path.GetFullPath("sendByLine.txt");
             File.WriteAllLines(file, new[] { "01 02", "03", "04 05" });
             OpenMainPort();
             ChooseFile(() => Get<Button>("BtnOpenFileForTx").PerformClick(), file);
@@ -178,7 +178,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job07_ConsoleModeSendsTheCaretLine()
+        public void ConsoleModeSendsTheCaretLine()
         {
             OpenMainPort();
             Check("checkBoxConsoleMode", true);
@@ -199,7 +199,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job08_CommandLineFilesAndPages()
+        public void CommandLineFilesAndPages()
         {
             Click("BtnRenewCmdLineFiles");
             Assert.Equal(new[] { "AT命令", "设备命令" }, Ui(() => Get<ComboBox>("comboBoxCmdLineFiles").Items.Cast<string>().ToArray()));
@@ -225,7 +225,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job08_PageBoundsHold()
+        public void PageBoundsHold()
         {
             ChooseCmdFile("comboBoxCmdLineFiles", "设备命令");
             Click("BtnLastPage");
@@ -240,7 +240,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job08_FileThatIsNotACommandLineFileIsNotListed()
+        public void FileThatIsNotACommandLineFileIsNotListed()
         {
             File.WriteAllText("TestToolData/user/CmdData/notes.xml", "<notes>plain</notes>");
             File.WriteAllText("TestToolData/user/CmdData/broken.xml", "not xml at all");
@@ -251,7 +251,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job09_LineButtonSendsFramedHexAndEndFilledText()
+        public void LineButtonSendsFramedHexAndEndFilledText()
         {
             OpenMainPort();
             using (SerialPort device = Device(0))
@@ -267,7 +267,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job09_TwoByteLengthAndEndFill()
+        public void TwoByteLengthAndEndFill()
         {
             OpenMainPort();
             ChooseCmdFile("comboBoxCmdLineFiles", "设备命令");
@@ -284,7 +284,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job09_ClicksPendingWhileClosedAreDrainedOnOpen()
+        public void ClicksPendingWhileClosedAreDrainedOnOpen()
         {
             CloseMainPort();
             ChooseCmdFile("comboBoxCmdLineFiles", "设备命令");
@@ -300,7 +300,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job10_SaveEditedPageBack()
+        public void SaveEditedPageBack()
         {
             ChooseCmdFile("comboBoxCmdLineFiles", "设备命令");
             Ui(() => Get<TextLines>("textLines1").SetLinesVal(3, "EE"));
@@ -314,7 +314,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job11_AutoSendCyclesThePageAsClicksSendIt()
+        public void AutoSendCyclesThePageAsClicksSendIt()
         {
             OpenMainPort();
             ChooseCmdFile("comboBoxCmdLineFiles", "设备命令");
@@ -342,7 +342,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job17_CloseAnsweredNoKeepsTheProgram()
+        public void CloseAnsweredNoKeepsTheProgram()
         {
             Assert.Equal("是否要关闭程序", Dialog(() => Win.Close(), "No"));
             Assert.True(Ui(() => Win.Visible));

@@ -28,7 +28,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job12_EditorsStartOrAreMissing()
+        public void EditorsStartOrAreMissing()
         {
             File.Delete("editors-started.txt");
             Directory.CreateDirectory("TestToolData/bin");
@@ -47,7 +47,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job13_VersionCheckOfflineAndOnline()
+        public void VersionCheckOfflineAndOnline()
         {
             Set("UserPingNetSuccessFlag", false);
             Assert.Equal("尚未联网 本地版本:V1.0.0.4", Dialog(() => Get<Button>("BtnCheckNewVersion").PerformClick()));
@@ -62,7 +62,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job13_VersionRules()
+        public void VersionRules()
         {
             Assert.Equal(1, Call("RemoteAndLocalVersionCompare", "1.10.0", "1.9.5"));
             Assert.Equal(-1, Call("RemoteAndLocalVersionCompare", "1.9.5", "1.10.0"));
@@ -74,7 +74,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job14_RotatingLinkClickAndDoubleClick()
+        public void RotatingLinkClickAndDoubleClick()
         {
             Set("UserPingNetSuccessFlag", true);
             string[] names = { "串口协议", "曲线示例" };
@@ -105,7 +105,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job15_PluginMenuListsAndStartsTheExes()
+        public void PluginMenuListsAndStartsTheExes()
         {
             File.Delete("editors-started.txt");
             Directory.CreateDirectory("TestToolData/bin");
@@ -125,7 +125,7 @@ namespace TestTools.Tests
         }
 
         [Fact]
-        public void Job16_HelpEntriesOpenTheirPdfs()
+        public void HelpEntriesOpenTheirPdfs()
         {
             foreach (string pdf in new[] { "UserManualFilePath", "UserCmdLineStdFilePath" })
                 Assert.StartsWith("%PDF-", File.ReadAllText(Get<string>(pdf)));
