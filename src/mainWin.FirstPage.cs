@@ -573,11 +573,10 @@ namespace TestTools
                 UInt16 parsedDly;
                 if (!UInt16.TryParse(tmpStr, out parsedDly))
                     return;
-                int lineDlyUint16 = parsedDly;
-                if (lineDlyUint16 < 20)
+                if (parsedDly < 20)
                 {
-                    lineDlyUint16 = 20;
-                    textBoxFileSendLineDlyMs.Text = lineDlyUint16.ToString();
+                    parsedDly = 20;
+                    textBoxFileSendLineDlyMs.Text = parsedDly.ToString();
                 }
         }
 
@@ -624,11 +623,10 @@ namespace TestTools
             UInt16 parsedDly;
             if (!UInt16.TryParse(tmpStr, out parsedDly))
                 return;
-            int lineDlyUint16 = parsedDly;
-            if (lineDlyUint16 < 20)
+            if (parsedDly < 20)
             {
-                lineDlyUint16 = 20;
-                textBoxAutoTxCmdLineDlyMs.Text = lineDlyUint16.ToString();
+                parsedDly = 20;
+                textBoxAutoTxCmdLineDlyMs.Text = parsedDly.ToString();
             }
         }
 
